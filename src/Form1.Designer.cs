@@ -753,241 +753,241 @@ namespace シリアル変換_分配制御ユニット_サンプル
             // 
             // Jushin_sel_radioButton_01
             // 
-            this.Jushin_sel_radioButton_01.AutoSize = true;
             this.Jushin_sel_radioButton_01.Location = new System.Drawing.Point(20, 45);
             this.Jushin_sel_radioButton_01.Name = "Jushin_sel_radioButton_01";
+            this.Jushin_sel_radioButton_01.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_01.Text = "1";
             this.Jushin_sel_radioButton_01.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_01_CheckedChanged);
             // 
             // Jushin_sel_radioButton_02
             // 
-            this.Jushin_sel_radioButton_02.AutoSize = true;
             this.Jushin_sel_radioButton_02.Location = new System.Drawing.Point(70, 45);
             this.Jushin_sel_radioButton_02.Name = "Jushin_sel_radioButton_02";
+            this.Jushin_sel_radioButton_02.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_02.Text = "2";
             this.Jushin_sel_radioButton_02.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_02_CheckedChanged);
             // 
             // Jushin_sel_radioButton_03
             // 
-            this.Jushin_sel_radioButton_03.AutoSize = true;
             this.Jushin_sel_radioButton_03.Location = new System.Drawing.Point(120, 45);
             this.Jushin_sel_radioButton_03.Name = "Jushin_sel_radioButton_03";
+            this.Jushin_sel_radioButton_03.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_03.Text = "3";
             this.Jushin_sel_radioButton_03.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_03_CheckedChanged);
             // 
             // Jushin_sel_radioButton_04
             // 
-            this.Jushin_sel_radioButton_04.AutoSize = true;
             this.Jushin_sel_radioButton_04.Location = new System.Drawing.Point(170, 45);
             this.Jushin_sel_radioButton_04.Name = "Jushin_sel_radioButton_04";
+            this.Jushin_sel_radioButton_04.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_04.Text = "4";
             this.Jushin_sel_radioButton_04.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_04_CheckedChanged);
             // 
             // Jushin_sel_radioButton_05
             // 
-            this.Jushin_sel_radioButton_05.AutoSize = true;
             this.Jushin_sel_radioButton_05.Location = new System.Drawing.Point(220, 45);
             this.Jushin_sel_radioButton_05.Name = "Jushin_sel_radioButton_05";
+            this.Jushin_sel_radioButton_05.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_05.Text = "5";
             this.Jushin_sel_radioButton_05.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_05_CheckedChanged);
             // 
             // Jushin_sel_radioButton_06
             // 
-            this.Jushin_sel_radioButton_06.AutoSize = true;
             this.Jushin_sel_radioButton_06.Location = new System.Drawing.Point(270, 45);
             this.Jushin_sel_radioButton_06.Name = "Jushin_sel_radioButton_06";
+            this.Jushin_sel_radioButton_06.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_06.Text = "6";
             this.Jushin_sel_radioButton_06.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_06_CheckedChanged);
             // 
             // Jushin_sel_radioButton_07
             // 
-            this.Jushin_sel_radioButton_07.AutoSize = true;
             this.Jushin_sel_radioButton_07.Location = new System.Drawing.Point(320, 45);
             this.Jushin_sel_radioButton_07.Name = "Jushin_sel_radioButton_07";
+            this.Jushin_sel_radioButton_07.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_07.Text = "7";
             this.Jushin_sel_radioButton_07.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_07_CheckedChanged);
             // 
             // Jushin_sel_radioButton_08
             // 
-            this.Jushin_sel_radioButton_08.AutoSize = true;
             this.Jushin_sel_radioButton_08.Location = new System.Drawing.Point(370, 45);
             this.Jushin_sel_radioButton_08.Name = "Jushin_sel_radioButton_08";
+            this.Jushin_sel_radioButton_08.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_08.Text = "8";
             this.Jushin_sel_radioButton_08.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_08_CheckedChanged);
             // 
             // Jushin_sel_radioButton_09
             // 
-            this.Jushin_sel_radioButton_09.AutoSize = true;
             this.Jushin_sel_radioButton_09.Location = new System.Drawing.Point(420, 45);
             this.Jushin_sel_radioButton_09.Name = "Jushin_sel_radioButton_09";
+            this.Jushin_sel_radioButton_09.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_09.Text = "9";
             this.Jushin_sel_radioButton_09.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_09_CheckedChanged);
             // 
             // Jushin_sel_radioButton_10
             // 
-            this.Jushin_sel_radioButton_10.AutoSize = true;
             this.Jushin_sel_radioButton_10.Location = new System.Drawing.Point(470, 45);
             this.Jushin_sel_radioButton_10.Name = "Jushin_sel_radioButton_10";
+            this.Jushin_sel_radioButton_10.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_10.Text = "10";
             this.Jushin_sel_radioButton_10.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_10_CheckedChanged);
             // 
             // Jushin_sel_radioButton_11
             // 
-            this.Jushin_sel_radioButton_11.AutoSize = true;
             this.Jushin_sel_radioButton_11.Location = new System.Drawing.Point(20, 75);
             this.Jushin_sel_radioButton_11.Name = "Jushin_sel_radioButton_11";
+            this.Jushin_sel_radioButton_11.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_11.Text = "11";
             this.Jushin_sel_radioButton_11.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_11_CheckedChanged);
             // 
             // Jushin_sel_radioButton_12
             // 
-            this.Jushin_sel_radioButton_12.AutoSize = true;
             this.Jushin_sel_radioButton_12.Location = new System.Drawing.Point(70, 75);
             this.Jushin_sel_radioButton_12.Name = "Jushin_sel_radioButton_12";
+            this.Jushin_sel_radioButton_12.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_12.Text = "12";
             this.Jushin_sel_radioButton_12.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_12_CheckedChanged);
             // 
             // Jushin_sel_radioButton_13
             // 
-            this.Jushin_sel_radioButton_13.AutoSize = true;
             this.Jushin_sel_radioButton_13.Location = new System.Drawing.Point(120, 75);
             this.Jushin_sel_radioButton_13.Name = "Jushin_sel_radioButton_13";
+            this.Jushin_sel_radioButton_13.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_13.Text = "13";
             this.Jushin_sel_radioButton_13.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_13_CheckedChanged);
             // 
             // Jushin_sel_radioButton_14
             // 
-            this.Jushin_sel_radioButton_14.AutoSize = true;
             this.Jushin_sel_radioButton_14.Location = new System.Drawing.Point(170, 75);
             this.Jushin_sel_radioButton_14.Name = "Jushin_sel_radioButton_14";
+            this.Jushin_sel_radioButton_14.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_14.Text = "14";
             this.Jushin_sel_radioButton_14.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_14_CheckedChanged);
             // 
             // Jushin_sel_radioButton_15
             // 
-            this.Jushin_sel_radioButton_15.AutoSize = true;
             this.Jushin_sel_radioButton_15.Location = new System.Drawing.Point(220, 75);
             this.Jushin_sel_radioButton_15.Name = "Jushin_sel_radioButton_15";
+            this.Jushin_sel_radioButton_15.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_15.Text = "15";
             this.Jushin_sel_radioButton_15.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_15_CheckedChanged);
             // 
             // Jushin_sel_radioButton_16
             // 
-            this.Jushin_sel_radioButton_16.AutoSize = true;
             this.Jushin_sel_radioButton_16.Location = new System.Drawing.Point(270, 75);
             this.Jushin_sel_radioButton_16.Name = "Jushin_sel_radioButton_16";
+            this.Jushin_sel_radioButton_16.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_16.Text = "16";
             this.Jushin_sel_radioButton_16.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_16_CheckedChanged);
             // 
             // Jushin_sel_radioButton_17
             // 
-            this.Jushin_sel_radioButton_17.AutoSize = true;
             this.Jushin_sel_radioButton_17.Location = new System.Drawing.Point(320, 75);
             this.Jushin_sel_radioButton_17.Name = "Jushin_sel_radioButton_17";
+            this.Jushin_sel_radioButton_17.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_17.Text = "17";
             this.Jushin_sel_radioButton_17.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_17_CheckedChanged);
             // 
             // Jushin_sel_radioButton_18
             // 
-            this.Jushin_sel_radioButton_18.AutoSize = true;
             this.Jushin_sel_radioButton_18.Location = new System.Drawing.Point(370, 75);
             this.Jushin_sel_radioButton_18.Name = "Jushin_sel_radioButton_18";
+            this.Jushin_sel_radioButton_18.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_18.Text = "18";
             this.Jushin_sel_radioButton_18.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_18_CheckedChanged);
             // 
             // Jushin_sel_radioButton_19
             // 
-            this.Jushin_sel_radioButton_19.AutoSize = true;
             this.Jushin_sel_radioButton_19.Location = new System.Drawing.Point(420, 75);
             this.Jushin_sel_radioButton_19.Name = "Jushin_sel_radioButton_19";
+            this.Jushin_sel_radioButton_19.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_19.Text = "19";
             this.Jushin_sel_radioButton_19.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_19_CheckedChanged);
             // 
             // Jushin_sel_radioButton_20
             // 
-            this.Jushin_sel_radioButton_20.AutoSize = true;
             this.Jushin_sel_radioButton_20.Location = new System.Drawing.Point(470, 75);
             this.Jushin_sel_radioButton_20.Name = "Jushin_sel_radioButton_20";
+            this.Jushin_sel_radioButton_20.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_20.Text = "20";
             this.Jushin_sel_radioButton_20.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_20_CheckedChanged);
             // 
             // Jushin_sel_radioButton_21
             // 
-            this.Jushin_sel_radioButton_21.AutoSize = true;
             this.Jushin_sel_radioButton_21.Location = new System.Drawing.Point(20, 105);
             this.Jushin_sel_radioButton_21.Name = "Jushin_sel_radioButton_21";
+            this.Jushin_sel_radioButton_21.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_21.Text = "21";
             this.Jushin_sel_radioButton_21.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_21_CheckedChanged);
             // 
             // Jushin_sel_radioButton_22
             // 
-            this.Jushin_sel_radioButton_22.AutoSize = true;
             this.Jushin_sel_radioButton_22.Location = new System.Drawing.Point(70, 105);
             this.Jushin_sel_radioButton_22.Name = "Jushin_sel_radioButton_22";
+            this.Jushin_sel_radioButton_22.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_22.Text = "22";
             this.Jushin_sel_radioButton_22.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_22_CheckedChanged);
             // 
             // Jushin_sel_radioButton_23
             // 
-            this.Jushin_sel_radioButton_23.AutoSize = true;
             this.Jushin_sel_radioButton_23.Location = new System.Drawing.Point(120, 105);
             this.Jushin_sel_radioButton_23.Name = "Jushin_sel_radioButton_23";
+            this.Jushin_sel_radioButton_23.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_23.Text = "23";
             this.Jushin_sel_radioButton_23.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_23_CheckedChanged);
             // 
             // Jushin_sel_radioButton_24
             // 
-            this.Jushin_sel_radioButton_24.AutoSize = true;
             this.Jushin_sel_radioButton_24.Location = new System.Drawing.Point(170, 105);
             this.Jushin_sel_radioButton_24.Name = "Jushin_sel_radioButton_24";
+            this.Jushin_sel_radioButton_24.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_24.Text = "24";
             this.Jushin_sel_radioButton_24.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_24_CheckedChanged);
             // 
             // Jushin_sel_radioButton_25
             // 
-            this.Jushin_sel_radioButton_25.AutoSize = true;
             this.Jushin_sel_radioButton_25.Location = new System.Drawing.Point(220, 105);
             this.Jushin_sel_radioButton_25.Name = "Jushin_sel_radioButton_25";
+            this.Jushin_sel_radioButton_25.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_25.Text = "25";
             this.Jushin_sel_radioButton_25.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_25_CheckedChanged);
             // 
             // Jushin_sel_radioButton_26
             // 
-            this.Jushin_sel_radioButton_26.AutoSize = true;
             this.Jushin_sel_radioButton_26.Location = new System.Drawing.Point(270, 105);
             this.Jushin_sel_radioButton_26.Name = "Jushin_sel_radioButton_26";
+            this.Jushin_sel_radioButton_26.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_26.Text = "26";
             this.Jushin_sel_radioButton_26.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_26_CheckedChanged);
             // 
             // Jushin_sel_radioButton_27
             // 
-            this.Jushin_sel_radioButton_27.AutoSize = true;
             this.Jushin_sel_radioButton_27.Location = new System.Drawing.Point(320, 105);
             this.Jushin_sel_radioButton_27.Name = "Jushin_sel_radioButton_27";
+            this.Jushin_sel_radioButton_27.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_27.Text = "27";
             this.Jushin_sel_radioButton_27.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_27_CheckedChanged);
             // 
             // Jushin_sel_radioButton_28
             // 
-            this.Jushin_sel_radioButton_28.AutoSize = true;
             this.Jushin_sel_radioButton_28.Location = new System.Drawing.Point(370, 105);
             this.Jushin_sel_radioButton_28.Name = "Jushin_sel_radioButton_28";
+            this.Jushin_sel_radioButton_28.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_28.Text = "28";
             this.Jushin_sel_radioButton_28.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_28_CheckedChanged);
             // 
             // Jushin_sel_radioButton_29
             // 
-            this.Jushin_sel_radioButton_29.AutoSize = true;
             this.Jushin_sel_radioButton_29.Location = new System.Drawing.Point(420, 105);
             this.Jushin_sel_radioButton_29.Name = "Jushin_sel_radioButton_29";
+            this.Jushin_sel_radioButton_29.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_29.Text = "29";
             this.Jushin_sel_radioButton_29.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_29_CheckedChanged);
             // 
             // Jushin_sel_radioButton_30
             // 
-            this.Jushin_sel_radioButton_30.AutoSize = true;
             this.Jushin_sel_radioButton_30.Location = new System.Drawing.Point(470, 105);
             this.Jushin_sel_radioButton_30.Name = "Jushin_sel_radioButton_30";
+            this.Jushin_sel_radioButton_30.Size = new System.Drawing.Size(45, 24);
             this.Jushin_sel_radioButton_30.Text = "30";
             this.Jushin_sel_radioButton_30.CheckedChanged += new System.EventHandler(this.Jushin_sel_radioButton_30_CheckedChanged);
             // 
@@ -1179,60 +1179,60 @@ namespace シリアル変換_分配制御ユニット_サンプル
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(585, 37);
+            this.label4.Location = new System.Drawing.Point(585, 5);
             this.label4.Name = "label4";
             this.label4.Text = "ポート";
             // 
             // comboBox1
             // 
-            this.comboBox1.Location = new System.Drawing.Point(630, 33);
+            this.comboBox1.Location = new System.Drawing.Point(630, 1);
             this.comboBox1.Name = "comboBox1";
             this.comboBox1.Size = new System.Drawing.Size(120, 20);
             // 
             // button17
             // 
-            this.button17.Location = new System.Drawing.Point(760, 30);
+            this.button17.Location = new System.Drawing.Point(760, 0);
             this.button17.Name = "button17";
-            this.button17.Size = new System.Drawing.Size(95, 28);
+            this.button17.Size = new System.Drawing.Size(95, 24);
             this.button17.Text = "ポートオープン";
             this.button17.Click += new System.EventHandler(this.button17_Click);
             // 
             // button9
             // 
-            this.button9.Location = new System.Drawing.Point(860, 30);
+            this.button9.Location = new System.Drawing.Point(860, 0);
             this.button9.Name = "button9";
-            this.button9.Size = new System.Drawing.Size(95, 28);
+            this.button9.Size = new System.Drawing.Size(95, 24);
             this.button9.Text = "ポートクローズ";
             this.button9.Click += new System.EventHandler(this.button9_Click);
             // 
             // button1
             // 
-            this.button1.Location = new System.Drawing.Point(960, 30);
+            this.button1.Location = new System.Drawing.Point(960, 0);
             this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(95, 28);
+            this.button1.Size = new System.Drawing.Size(95, 24);
             this.button1.Text = "設定読出し";
             this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // button2
             // 
-            this.button2.Location = new System.Drawing.Point(1060, 30);
+            this.button2.Location = new System.Drawing.Point(1060, 0);
             this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(95, 28);
+            this.button2.Size = new System.Drawing.Size(95, 24);
             this.button2.Text = "設定書込み";
             this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // button11
             // 
-            this.button11.Location = new System.Drawing.Point(1160, 30);
+            this.button11.Location = new System.Drawing.Point(1160, 0);
             this.button11.Name = "button11";
-            this.button11.Size = new System.Drawing.Size(95, 28);
+            this.button11.Size = new System.Drawing.Size(95, 24);
             this.button11.Text = "単体書込み";
             this.button11.Click += new System.EventHandler(this.button11_Click);
             // 
             // label182
             // 
             this.label182.AutoSize = true;
-            this.label182.Location = new System.Drawing.Point(1270, 37);
+            this.label182.Location = new System.Drawing.Point(1270, 5);
             this.label182.Name = "label182";
             this.label182.Text = "";
             // 
