@@ -270,6 +270,19 @@ namespace シリアル変換_分配制御ユニット_サンプル
             }
 
             // 変換用文字列の読込
+            // A row missing from the file starts as empty cells (""), as setteihozon writes them,
+            // and not as null, which the senders would turn into 24 bytes of 0x00.
+            for (g_1 = 0; g_1 < 9; g_1++)
+            {
+                for (ct_1 = 0; ct_1 < 480; ct_1++)
+                {
+                    if (g_1 < 3)
+                    {
+                        moji_hairetsu_buf_1[g_1, ct_1] = "";
+                    }
+                    moji_hairetsu_buf_2[g_1, ct_1] = "";
+                }
+            }
             try
             {
                 // 受信

@@ -136,6 +136,8 @@ namespace シリアル変換_分配制御ユニット_サンプル
                     tx_buf[i] = (byte)bb;
                 }
                 {
+                    // The listing loops below reuse i, so the byte count is kept for the write.
+                    int soshin_su = i;
                     string json1;
                     string json;
                     string box_geta = "";
@@ -147,7 +149,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                     {
                         for (i = 0; i < MAX_RETSU; i++)
                         {
-                            if (moji_hairetsu_buf_1[tankai, retsu * 48 + i] != "")
+                            if (moji_hairetsu_buf_2[tankai, retsu * 48 + i] != "")
                             {
                                 box_geta += "[" + moji_hairetsu_buf_2[tankai, retsu * 48 + i] + "]";
                             }
@@ -192,6 +194,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                         listBox1.SetSelected(listBox1.Items.Count - 1, true);
                     }
                     //-------
+                    i = soshin_su;
                 }
             }
             else // シリアル変換-分配受信設定-送信
@@ -276,8 +279,8 @@ namespace シリアル変換_分配制御ユニット_サンプル
             ack_rx_flg = "";
             try
             {
-                // The length is the value the last loop over i left in it, plus rxs. On failure
-                // the port is only closed and no message is shown.
+                // The length is the byte count the copy loop left in i, plus rxs. On failure the
+                // port is only closed and no message is shown.
                 serialPort1.Write(tx_buf, 0, i + rxs); // シリアルポートから送信
             }
             catch

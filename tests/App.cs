@@ -122,11 +122,18 @@ sealed class App : IDisposable
         });
     }
 
-    /// <summary>Accepts the next file dialog with the file name already set on it.</summary>
-    public void OnFileDialog()
+    /// <summary>
+    /// Accepts the next file dialog with the file name already set on it; then, if given, sets up
+    /// the answer to the dialog that follows.
+    /// </summary>
+    public void OnFileDialog(Action then = null)
     {
         OnDialog(f =>
         {
+            if (then != null)
+            {
+                then();
+            }
             foreach (Control c in f.Controls)
             {
                 if (c is Button && (c.Text == "Save" || c.Text == "Open"))
