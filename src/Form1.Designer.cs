@@ -1135,9 +1135,10 @@ namespace シリアル変換_分配制御ユニット_サンプル
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ファイル読込ToolStripMenuItem,
             this.ファイル書込みToolStripMenuItem});
+            this.menuStrip1.Dock = System.Windows.Forms.DockStyle.None;
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.Size = new System.Drawing.Size(1484, 24);
+            this.menuStrip1.Size = new System.Drawing.Size(300, 24);
             // 
             // tabControl1
             // 
@@ -1524,7 +1525,6 @@ namespace シリアル変換_分配制御ユニット_サンプル
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.groupBox7);
-            this.Controls.Add(this.menuStrip1);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.comboBox1);
@@ -1558,6 +1558,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
             this.Controls.Add(this.label10);
             this.Controls.Add(this.pictureBox2);
             this.Controls.Add(this.label11);
+            this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form1";
             this.Text = "シリアル変換・分配制御ユニット設定アプリ";
