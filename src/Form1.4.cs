@@ -245,6 +245,12 @@ namespace シリアル変換_分配制御ユニット_サンプル
                             Rx_Data_Dat_1 = "";
                         }
                     }
+
+                    // The read frames' bytes are cleared, so the next capture does not keep them.
+                    for (b = 0; b < MAX_RETSU; b++)
+                    {
+                        rx_dtat_buf[b] = null;
+                    }
                 }
                 // Timer 3 is the read-sequence timeout. When it expires before the 0x7F frame
                 // arrives, read mode ends with an error message.

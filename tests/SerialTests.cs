@@ -113,7 +113,7 @@ public class WriteTests
 
 public class ReadTests
 {
-    static void SendFrame(FarEnd unit, int cmd, byte[] payload)
+    internal static void SendFrame(FarEnd unit, int cmd, byte[] payload)
     {
         List<byte> frame = new List<byte>(Encoding.ASCII.GetBytes("READ"));
         frame.Add((byte)cmd);
@@ -202,6 +202,11 @@ public class SlotCaptureTests
         using (App app = new App())
         {
             unit.Open(app);
+            ((Button)app.C("button1")).PerformClick();
+            unit.Take(app, 4);
+            ReadTests.SendFrame(unit, 0x7F, new byte[] { (byte)'1', (byte)'0' });
+            unit.Take(app, 1);
+            Assert.True(app.PumpUntil(() => app.C("button2").Enabled));
             app.Tab(1);
             Control slot = app.C("KOBAN_label_3");
             app.Click("KOBAN_label_3");
@@ -212,6 +217,7 @@ public class SlotCaptureTests
             Assert.Equal("0D", app.Rx[98].Text);
             Assert.Equal("A", app.Rx[120].Text);
             Assert.Equal("CR", app.Rx[122].Text);
+            Assert.All(app.Rx.Skip(99).Take(21).Concat(app.Rx.Skip(123).Take(21)), box => Assert.Equal("", box.Text));
             Assert.Equal("41", app.RxBuf[1, 96]);
 
             int changes = 0;
