@@ -1027,6 +1027,9 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 sr = new System.IO.StreamReader(openFileDialog1.FileName, System.Text.Encoding.GetEncoding("Shift_JIS"));
                 try
                 {
+                    // The first tab is selected before the fields are copied, so that changing the
+                    // page does not write the cells still shown over the loaded rows.
+                    tabControl1.SelectedIndex = 0;
                     while ((tmp_data = sr.ReadLine()) != null)
                     {
                         //,を区切り文字にしてmojiretuにセットする
@@ -1109,8 +1112,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                             break;
                         }
                     }
-                    // After loading, the first tab and buffer row 0 are shown again.
-                    tabControl1.SelectedIndex = 0;
+                    // After loading, buffer row 0 is shown again.
                     Item_buf_Text_Box_set(0);
                 }
                 catch

@@ -141,6 +141,7 @@ public class SettingsFileTests
         {
             string file = Path.Combine(app.Dir, "settings.txt");
             App.Type(app.Rx[0], "41");
+            App.Type(app.Tx[48], "0D");
             app.Tab(2);
             App.Type(app.Tx[456 - 24], "7E");
             app.C("BORETO_DAT_1").Text = "57600";
@@ -157,6 +158,8 @@ public class SettingsFileTests
             App.Type(app.Tx[456 - 24], "00");
             app.Tab(0);
             App.Type(app.Rx[0], "00");
+            App.Type(app.Tx[48], "00");
+            app.Tab(3);
             app.C("BORETO_DAT_1").Text = "9600";
             app.C("SUTOPPUBITTO_DAT_2").Text = "1bit";
             app.Get<NumericUpDown>("numericUpDown3").Value = 1;
@@ -168,6 +171,7 @@ public class SettingsFileTests
             Assert.Equal(0, app.Get<TabControl>("tabControl1").SelectedIndex);
             Assert.Equal("41", app.Rx[0].Text);
             Assert.Equal("A", app.Rx[24].Text);
+            Assert.Equal("0D", app.Tx[48].Text);
             Assert.Equal("57600", app.C("BORETO_DAT_1").Text);
             Assert.Equal("2bit", app.C("SUTOPPUBITTO_DAT_2").Text);
             Assert.Equal(250m, app.Get<NumericUpDown>("numericUpDown3").Value);
