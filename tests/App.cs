@@ -144,9 +144,15 @@ sealed class App : IDisposable
         });
     }
 
+    /// <summary>
+    /// Closes the form, then lets the finalizer free its cells' fonts while this thread waits:
+    /// libgdiplus can crash when the finalizer frees fonts as the next form makes its own.
+    /// </summary>
     public void Dispose()
     {
         Form.Dispose();
         Application.DoEvents();
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
     }
 }
