@@ -1086,11 +1086,11 @@ namespace シリアル変換_分配制御ユニット_サンプル
                             c++;
                             DETACHO_DAT_2.Text = words[c];
                             c++;
-                            numericUpDown1.Text = words[c];
+                            numericUpDown1.Value = Convert.ToDecimal(words[c]);
                             c++;
-                            numericUpDown2.Text = words[c];
+                            numericUpDown2.Value = Convert.ToDecimal(words[c]);
                             c++;
-                            numericUpDown3.Text = words[c];
+                            numericUpDown3.Value = Convert.ToDecimal(words[c]);
                             c++;
                             if (words[c] == "True")
                             {

@@ -709,10 +709,10 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 SUTOPPUBITTO_DAT_2.Text = "1bit";
                 DETACHO_DAT_2.Text = "8bit";
 
-                // Setting Text on a NumericUpDown can fire ValueChanged, which can reset button11
+                // Setting Value on a NumericUpDown can fire ValueChanged, which can reset button11
                 // through the handlers above.
-                numericUpDown2.Text = "100";
-                numericUpDown3.Text = "20";
+                numericUpDown2.Value = 100;
+                numericUpDown3.Value = 20;
                 checkBox1.Checked = false;
                 End_code.Text = "";
                 End_miji.Text = "";

@@ -146,7 +146,9 @@ public class SettingsFileTests
             App.Type(app.Tx[456 - 24], "7E");
             app.C("BORETO_DAT_1").Text = "57600";
             app.C("SUTOPPUBITTO_DAT_2").Text = "2bit";
-            app.Get<NumericUpDown>("numericUpDown3").Value = 250;
+            NumericUpDown ack = app.Get<NumericUpDown>("numericUpDown2"), guard = app.Get<NumericUpDown>("numericUpDown3");
+            ack.Value = 300;
+            guard.Value = 250;
             app.Get<CheckBox>("checkBox1").Checked = true;
             app.C("End_code").Text = "03";
             app.C("End_miji").Text = "EX";
@@ -155,15 +157,11 @@ public class SettingsFileTests
             app.Get<ToolStripMenuItem>("ファイル書込みToolStripMenuItem").PerformClick();
             Assert.True(File.Exists(file));
 
-            App.Type(app.Tx[456 - 24], "00");
-            app.Tab(0);
-            App.Type(app.Rx[0], "00");
-            App.Type(app.Tx[48], "00");
             app.Tab(3);
-            app.C("BORETO_DAT_1").Text = "9600";
-            app.C("SUTOPPUBITTO_DAT_2").Text = "1bit";
-            app.Get<NumericUpDown>("numericUpDown3").Value = 1;
-            app.Get<CheckBox>("checkBox1").Checked = false;
+            Assert.Equal(300m, ack.Value);
+            app.OnMessageBox(DialogResult.OK, text => { });
+            ((Button)app.C("button3")).PerformClick();
+            Assert.Equal("", app.RxBuf[0, 0]);
 
             app.Get<OpenFileDialog>("openFileDialog1").FileName = file;
             app.OnFileDialog();
@@ -174,7 +172,8 @@ public class SettingsFileTests
             Assert.Equal("0D", app.Tx[48].Text);
             Assert.Equal("57600", app.C("BORETO_DAT_1").Text);
             Assert.Equal("2bit", app.C("SUTOPPUBITTO_DAT_2").Text);
-            Assert.Equal(250m, app.Get<NumericUpDown>("numericUpDown3").Value);
+            Assert.Equal("300 300", ack.Text + " " + ack.Value);
+            Assert.Equal("250 250", guard.Text + " " + guard.Value);
             Assert.True(app.Get<CheckBox>("checkBox1").Checked);
             Assert.Equal("03", app.C("End_code").Text);
             Assert.Equal("EX", app.C("End_miji").Text);
