@@ -77,7 +77,17 @@ sealed class App : IDisposable
         {
             Application.DoEvents();
             SerialPort port = Get<SerialPort>("serialPort1");
-            if (port.IsOpen && port.BytesToRead > 0)
+            bool waiting;
+            try
+            {
+                waiting = port.IsOpen && port.BytesToRead > 0;
+            }
+            catch (IOException)
+            {
+                // The port's device went away; the program's own watchdog reopens it.
+                waiting = false;
+            }
+            if (waiting)
             {
                 Call("serialPort1_DataReceived", null, null);
             }

@@ -17,10 +17,10 @@ sealed class FarEnd : IDisposable
     readonly FileStream input, output;
     readonly BlockingCollection<byte> received = new BlockingCollection<byte>();
 
-    public FarEnd()
+    public FarEnd(string port = null)
     {
         string dir = App.NewDir();
-        Port = Path.Combine(dir, "program");
+        Port = port ?? Path.Combine(dir, "program");
         string far = Path.Combine(dir, "unit");
         socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + Port + " pty,raw,echo=0,link=" + far) { UseShellExecute = false });
         for (int i = 0; i < 100 && !(File.Exists(Port) && File.Exists(far)); i++)
@@ -83,5 +83,7 @@ sealed class FarEnd : IDisposable
     {
         socat.Kill();
         socat.WaitForExit();
+        // Killed, socat leaves its links; the program's end goes, as a pulled USB adapter's name.
+        File.Delete(Port);
     }
 }

@@ -34,6 +34,27 @@ public class PortTests
     }
 
     [Fact]
+    public void APortThatGoesAwayIsReopenedWhenItsNameComesBack()
+    {
+        const string name = "/dev/ttyUSB90";
+        using (App app = new App())
+        {
+            using (FarEnd first = new FarEnd(name))
+            {
+                first.Open(app);
+                Assert.True(app.PumpUntil(() => app.Get<int>("si_com_kanshi_1") == 1));
+            }
+            Assert.True(app.PumpUntil(() => app.Get<int>("si_com_kanshi_1") == 2));
+            using (FarEnd second = new FarEnd(name))
+            {
+                Assert.True(app.PumpUntil(() => app.Get<int>("si_com_kanshi_1") != 2));
+                ((Button)app.C("button2")).PerformClick();
+                Assert.Equal("52-58-00-00", BitConverter.ToString(second.Take(app, 4)));
+            }
+        }
+    }
+
+    [Fact]
     public void APortThatCannotOpenEnablesNothing()
     {
         using (App app = new App())
