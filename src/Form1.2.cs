@@ -430,6 +430,11 @@ namespace シリアル変換_分配制御ユニット_サンプル
         private void Text_Box_Item_1_KeyDown(object sender, KeyEventArgs e)
         {
             int yx;
+            // Arrow, Shift and Ctrl keys type nothing, so the cell keeps its entry.
+            if ((e.KeyCode >= Keys.Left && e.KeyCode <= Keys.Down) || e.KeyCode == Keys.ShiftKey || e.KeyCode == Keys.ControlKey)
+            {
+                return;
+            }
             // The box Name is its array index, as set in item_box_ini.
             int ix = System.Convert.ToInt16(((TextBox)sender).Name);
             yx = (ix / MAX_RETSU) % 2;
@@ -556,6 +561,10 @@ namespace シリアル変換_分配制御ユニット_サンプル
         private void Text_Box_Item_2_KeyDown(object sender, KeyEventArgs e)
         {
             int yx;
+            if ((e.KeyCode >= Keys.Left && e.KeyCode <= Keys.Down) || e.KeyCode == Keys.ShiftKey || e.KeyCode == Keys.ControlKey)
+            {
+                return;
+            }
             int ix = System.Convert.ToInt16(((TextBox)sender).Name);
             yx = (ix / MAX_RETSU) % 2;
             if (yx == 0)
@@ -709,6 +718,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
 
             e.Graphics.FillRectangle(_BackBrush, e.Bounds);
             e.Graphics.DrawString(_Title, e.Font, _TextBrush, e.Bounds, _sf);
+            _sf.Dispose();
 
         }
 

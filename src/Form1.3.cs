@@ -518,13 +518,13 @@ namespace シリアル変換_分配制御ユニット_サンプル
         {
             try
             {
+                // The port must be closed before its name or settings change and it is reopened;
+                // Close on a port that is not open does nothing.
+                serialPort1.Close();
                 if (dt == 0)
                 {
                     serialPort1.PortName = comboBox2.Text;
                 }
-                // The port must be closed before its settings change and it is reopened; Close on
-                // a port that is not open does nothing.
-                serialPort1.Close();
                 serialPort1.BaudRate = Convert.ToInt32(BORETO_DAT_1.Text);     // '初期速度設定
                 // Any parity text other than None or Odd is taken as Even.
                 if (PARITEI_DAT_1.Text == "None")

@@ -296,6 +296,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
 
                         listBox1.Items.Add(hex_moji_henkan());
                         listBox1.SetSelected((listBox1.Items.Count - 1), true);
+                        Rx_Data_Dat_1 = "";
                     }
 
                     return;

@@ -236,10 +236,10 @@ namespace シリアル変換_分配制御ユニット_サンプル
                         End_miji.Text = "LF";
                     }
 
-                    // tx_set_mode 0 is a full write: 30 RX tables, then 60 TX tables, then
-                    // converter and timer settings. Any other mode jumps to step 7 and starts the
-                    // index at JUSHIN_GD_TM and the progress count at 90, so the 90 table frames
-                    // already counted are skipped.
+                    // tx_set_mode 0 is a full write: 30 RX tables, then 90 TX tables, then
+                    // converter and timer settings. Any other mode jumps to step 7, skipping the
+                    // table frames, and starts the index at JUSHIN_GD_TM and the progress count
+                    // at 90.
                     if (tx_set_mode == 0)
                     {
                         Settei_Dembun_tx_ix = 0;
@@ -300,7 +300,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
 
                 case 4:
                     // The TX index restarts at 0 here; Tx_soshindembun adds 30 itself, so table
-                    // indices 30 to 89 are sent.
+                    // indices 30 to 119 are sent.
                     Settei_Dembun_tx_ix = 0;
 
                     si_Settei_Dembun_Soshin_Main = 5;
@@ -325,9 +325,8 @@ namespace シリアル変換_分配制御ユニット_サンプル
                         {
                             Settei_Dembun_tx_ix++;
                             progressBar1_cnt++;
-                            // 60 TX frames, from index 0 to 59. The check against 89 is reached
-                            // only after the index has counted past all of them, and no wider
-                            // range is sent.
+                            // 90 TX frames, from index 0 to 89: three send blocks of 10
+                            // tables on each of the three pages.
                             if (Settei_Dembun_tx_ix > 89)
                             {
                                 si_Settei_Dembun_Soshin_Main = 7;
@@ -900,9 +899,8 @@ namespace シリアル変換_分配制御ユニット_サンプル
                     }
                     else
                     {
-                        // A cell that is not valid hex throws here. In the callers, the exception
-                        // is swallowed, and the length byte keeps its earlier value of 0, which
-                        // was set by tx_buf_ini.
+                        // A cell that is not valid hex throws here. The callers then end the
+                        // write as NG.
                         tx_dtat_buf[iii] = (byte)(Convert.ToInt16(moji_hairetsu_buf_1[no_robo_height, no_robo_lw + ii], 16));
                         iii++;
                     }
@@ -1026,8 +1024,6 @@ namespace シリアル変換_分配制御ユニット_サンプル
         /// </summary>
         private void Rx_soshindembun(int rx_no)
         {
-            // The buffer is cleared so that a failed conversion leaves a length of 0, and an empty
-            // frame is sent.
             tx_buf_ini();
             tx_buf[0] = (byte)'R';
             tx_buf[1] = (byte)'X';
@@ -1044,7 +1040,9 @@ namespace シリアル変換_分配制御ユニット_サンプル
             }
             catch
             {
-
+                // A cell that is not hex ends the write as NG, and no frame is sent.
+                ack_rx_flg = "NG";
+                return;
             }
             ack_machi_flg = 1;
             ack_rx_flg = "";        // 受信ACK文字列初期化
@@ -1066,7 +1064,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
         private void Tx_soshindembun(int rx_no)
         {
             tx_buf_ini();
-            // TX tables go out with numbers 30 to 89, so the unit can tell them apart from RX
+            // TX tables go out with numbers 30 to 119, so the unit can tell them apart from RX
             // tables 0 to 29.
             rx_no += 30;
             tx_buf[0] = (byte)'T';
@@ -1084,7 +1082,8 @@ namespace シリアル変換_分配制御ユニット_サンプル
             }
             catch
             {
-
+                ack_rx_flg = "NG";
+                return;
             }
             ack_machi_flg = 1;
             ack_rx_flg = "";        // 受信ACK文字列初期化

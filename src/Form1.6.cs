@@ -329,10 +329,16 @@ namespace シリアル変換_分配制御ユニット_サンプル
             }
             catch
             {
-                // Any read error closes and reopens the port. Data in this batch and any
-                // byte-level framing state is lost.
+                // Any read error closes and reopens the port; a port that cannot be opened stays
+                // closed. Data in this batch and any byte-level framing state is lost.
                 serialPort2.Close();
-                serialPort2.Open();
+                try
+                {
+                    serialPort2.Open();
+                }
+                catch
+                {
+                }
             }
         }
         private void button10_Click(object sender, EventArgs e)
@@ -374,7 +380,13 @@ namespace シリアル変換_分配制御ユニット_サンプル
             catch
             {
                 serialPort3.Close();
-                serialPort3.Open();
+                try
+                {
+                    serialPort3.Open();
+                }
+                catch
+                {
+                }
             }
         }
 

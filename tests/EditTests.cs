@@ -21,6 +21,17 @@ public class TableEditTests
                     Assert.Equal(cases[k, 1], table[k].Text);
                     Assert.Equal(cases[k, 2], table[k + 24].Text);
                 }
+                // Arrow, Shift and Ctrl keys leave a filled code and its character as they are.
+                foreach (Keys key in new[] { Keys.Left, Keys.ShiftKey, Keys.ControlKey })
+                {
+                    foreach (TextBox box in new[] { table[2], table[24 + 2] })
+                    {
+                        App.Raise(box, "OnKeyDown", new KeyEventArgs(key));
+                        App.Raise(box, "OnKeyUp", new KeyEventArgs(key));
+                        Assert.Equal("41", table[2].Text);
+                        Assert.Equal("A", table[24 + 2].Text);
+                    }
+                }
                 App.Type(table[24 + 5], "a");
                 Assert.Equal("61", table[5].Text);
             }
