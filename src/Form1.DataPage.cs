@@ -19,7 +19,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
         }
         private void Jushin_sel_radioButton_11_CheckedChanged(object sender, EventArgs e)
         {
-            Jushin_sel_radioButton_01_30_sub(RX_GD_TM_KOTEI);
+            Jushin_sel_radioButton_01_30_sub(10);
         }
         private void Jushin_sel_radioButton_12_CheckedChanged(object sender, EventArgs e)
         {
@@ -80,17 +80,17 @@ namespace シリアル変換_分配制御ユニット_サンプル
 
         private void Jushin_sel_radioButton_25_CheckedChanged(object sender, EventArgs e)
         {
-            Jushin_sel_radioButton_01_30_sub(MAX_RETSU);
+            Jushin_sel_radioButton_01_30_sub(24);
         }
 
         private void Jushin_sel_radioButton_26_CheckedChanged(object sender, EventArgs e)
         {
-            Jushin_sel_radioButton_01_30_sub(TEXT_WIDTH);
+            Jushin_sel_radioButton_01_30_sub(25);
         }
 
         private void Jushin_sel_radioButton_27_CheckedChanged(object sender, EventArgs e)
         {
-            Jushin_sel_radioButton_01_30_sub(TEXT_HEIGHT);
+            Jushin_sel_radioButton_01_30_sub(26);
         }
 
         private void Jushin_sel_radioButton_28_CheckedChanged(object sender, EventArgs e)
@@ -100,7 +100,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
 
         private void Jushin_sel_radioButton_29_CheckedChanged(object sender, EventArgs e)
         {
-            Jushin_sel_radioButton_01_30_sub(TEXT_TATE_KANKAKU_1);
+            Jushin_sel_radioButton_01_30_sub(28);
         }
 
         private void Jushin_sel_radioButton_30_CheckedChanged(object sender, EventArgs e)
@@ -168,7 +168,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                         {
                             // moji_hairetsu_buf_2 keeps three groups of three rows. Rows tankai+3
                             // feed listBox3 and rows tankai+6 feed listBox1, matching the +30 and
-                            // +JUSHIN_GD_TM offsets on the radio number.
+                            // +60 offsets on the radio number.
                             if (moji_hairetsu_buf_2[tankai + 3, retsu * 48 + i] != "")
                             {
                                 box_geta += "[" + moji_hairetsu_buf_2[tankai + 3, retsu * 48 + i] + "]";
@@ -180,7 +180,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                     //-------
                     //--json-------
                     box_geta = "";
-                    json = Dembun_Len_Sanshutsu_SP1(1, Jushin_sel_radioButton_no + JUSHIN_GD_TM);
+                    json = Dembun_Len_Sanshutsu_SP1(1, Jushin_sel_radioButton_no + 60);
                     if (json != "")
                     {
                         for (i = 0; i < MAX_RETSU; i++)

@@ -102,15 +102,15 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 {
                     for (b = 0; b < n; b++)
                     {
-                        // The command number is split into a row (tmp / RX_GD_TM_KOTEI) and a
-                        // 48-column block (tmp % RX_GD_TM_KOTEI * 48). A remainder of 2 puts byte
+                        // The command number is split into a row (tmp / 10) and a
+                        // 48-column block (tmp % 10 * 48). A remainder of 2 puts byte
                         // b at column 96+b. The raw hex goes into the first MAX_RETSU columns of
                         // the block, and its displayed form into the following MAX_RETSU columns.
-                        moji_hairetsu_buf_1[(tmp / RX_GD_TM_KOTEI), (tmp % RX_GD_TM_KOTEI * 48) + b] =
+                        moji_hairetsu_buf_1[(tmp / 10), (tmp % 10 * 48) + b] =
                         cmid(Rx_Data_Dat_1, (13 + (b * 2)), 2);
 
-                        Text_Box_Item_1_KeyUp_sub_sp((tmp / RX_GD_TM_KOTEI), (tmp % RX_GD_TM_KOTEI * 48) + MAX_RETSU + (b % MAX_RETSU),
-                        moji_hairetsu_buf_1[(tmp / RX_GD_TM_KOTEI), (tmp % RX_GD_TM_KOTEI * 48) + b]);
+                        Text_Box_Item_1_KeyUp_sub_sp((tmp / 10), (tmp % 10 * 48) + MAX_RETSU + (b % MAX_RETSU),
+                        moji_hairetsu_buf_1[(tmp / 10), (tmp % 10 * 48) + b]);
 
                     }
                 }
@@ -120,10 +120,10 @@ namespace シリアル変換_分配制御ユニット_サンプル
                     {
                         // Commands from 30 upward go to the second buffer, with the row shifted
                         // down by 3 so that it starts at 0 there.
-                        moji_hairetsu_buf_2[(tmp / RX_GD_TM_KOTEI) - 3, (tmp % RX_GD_TM_KOTEI * 48) + b] =
+                        moji_hairetsu_buf_2[(tmp / 10) - 3, (tmp % 10 * 48) + b] =
                         cmid(Rx_Data_Dat_1, (13 + (b * 2)), 2);
 
-                        moji_hairetsu_buf_2[(tmp / RX_GD_TM_KOTEI) - 3, (tmp % RX_GD_TM_KOTEI * 48) + b + MAX_RETSU] =
+                        moji_hairetsu_buf_2[(tmp / 10) - 3, (tmp % 10 * 48) + b + MAX_RETSU] =
                         Moji_Char_Henkan(cmid(Rx_Data_Dat_1, (13 + (b * 2)), 2));
                     }
                 }
@@ -332,20 +332,20 @@ namespace シリアル変換_分配制御ユニット_サンプル
                             // a shorter earlier reception does not remain.
                             if (rx_dtat_buf[c] != null)
                             {
-                                moji_hairetsu_buf_1[(b / RX_GD_TM_KOTEI), (b % RX_GD_TM_KOTEI * 48) + c] = rx_dtat_buf[c];
+                                moji_hairetsu_buf_1[(b / 10), (b % 10 * 48) + c] = rx_dtat_buf[c];
                             }
                             else
                             {
-                                moji_hairetsu_buf_1[(b / RX_GD_TM_KOTEI), (b % RX_GD_TM_KOTEI * 48) + c] = null;
+                                moji_hairetsu_buf_1[(b / 10), (b % 10 * 48) + c] = null;
                             }
 
-                            Text_Box_Item_1_KeyUp_sub((b / RX_GD_TM_KOTEI), (b % RX_GD_TM_KOTEI * 48) + 
+                            Text_Box_Item_1_KeyUp_sub((b / 10), (b % 10 * 48) + 
                             MAX_RETSU + (c % MAX_RETSU), 
-                            moji_hairetsu_buf_1[(b / RX_GD_TM_KOTEI), (b % RX_GD_TM_KOTEI * 48) + c]);
+                            moji_hairetsu_buf_1[(b / 10), (b % 10 * 48) + c]);
 
 
                         }
-                        Item_buf_Text_Box_set(b / RX_GD_TM_KOTEI);
+                        Item_buf_Text_Box_set(b / 10);
 
                         // Starts the blink sequence that marks the slot as received.
                         si_Rx_jushin_Ok_temmetsu = 1;
@@ -611,7 +611,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
             KOBAN_label_1_10_ini();
             Rx_jushin_Ok_temmetsu_no = 100;
 
-            if (rx_buf_sel[peji_ix * RX_GD_TM_KOTEI + dt] == 1)
+            if (rx_buf_sel[peji_ix * 10 + dt] == 1)
             {
                 Rx_jushin_Ok_temmetsu_no = dt;
                 switch (dt)
@@ -664,19 +664,19 @@ namespace シリアル変換_分配制御ユニット_サンプル
         /// </summary>
         private void Rx_sel_flg_set(int dt)
         {
-            if (rx_buf_sel[peji_ix * RX_GD_TM_KOTEI + dt] != 1)
+            if (rx_buf_sel[peji_ix * 10 + dt] != 1)
             {
                 for (int a = 0; a < 30; a++)
                 {
                     rx_buf_sel[a] = 0;
                     
                 }
-                rx_buf_sel[peji_ix * RX_GD_TM_KOTEI + dt] = 1;
+                rx_buf_sel[peji_ix * 10 + dt] = 1;
                 
             }
             else
             {
-                rx_buf_sel[peji_ix * RX_GD_TM_KOTEI + dt] = 0;
+                rx_buf_sel[peji_ix * 10 + dt] = 0;
             }
         }
         private void KOBAN_label_1_Click(object sender, System.EventArgs e)
@@ -1201,7 +1201,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 top_x = top_x - 150;
             }
             groupBox3.Top = top_x;
-            groupBox3.Left = TEMMETSU_TM;
+            groupBox3.Left = 200;
         }
 
         private void moji_kodo_TX_DSP(int top_x)

@@ -44,10 +44,10 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 Text_Box_Item_1[i].BackColor = System.Drawing.Color.White;
                 Text_Box_Item_1[i].TextAlign = HorizontalAlignment.Center;
                 Text_Box_Item_1[i].Font = new Font("HGゴシック", 10);
-                // X steps by TEXT_HEIGHT per column. Y is the row times TEXT_TATE_KANKAKU_1, plus
-                // 8 pixels for every 48 boxes already placed, which opens a small gap after each
-                // group of 48 cells.
-                Text_Box_Item_1[i].Location = new System.Drawing.Point(TEXT_LEFT_1 + (((i % MAX_RETSU) * TEXT_HEIGHT)), (((i / MAX_RETSU) * TEXT_TATE_KANKAKU_1) + TEXT_TATE * 8) + TEXT_TOP);
+                // X steps by the box width plus TEXT_YOKO_KANKAKU per column. Y is the row times
+                // TEXT_TATE_KANKAKU_1, plus TEXT_TATE_KANKAKU_2 for every 48 boxes already placed,
+                // which opens a small gap after each group of 48 cells.
+                Text_Box_Item_1[i].Location = new System.Drawing.Point(TEXT_LEFT_1 + (((i % MAX_RETSU) * (TEXT_WIDTH + TEXT_YOKO_KANKAKU))), (((i / MAX_RETSU) * TEXT_TATE_KANKAKU_1) + TEXT_TATE * TEXT_TATE_KANKAKU_2) + TEXT_TOP);
                 // KOBAN counts cells within the current group of 48 and TEXT_TATE counts finished
                 // groups; both drive only the extra vertical gap.
                 KOBAN++;
@@ -88,7 +88,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 Text_Box_Item_2[i].BackColor = System.Drawing.Color.White;
                 Text_Box_Item_2[i].TextAlign = HorizontalAlignment.Center;
                 Text_Box_Item_2[i].Font = new Font("HGゴシック", 10);
-                Text_Box_Item_2[i].Location = new System.Drawing.Point(TEXT_LEFT_2 + (((i % MAX_RETSU) * TEXT_HEIGHT)), (((i / MAX_RETSU) * TEXT_TATE_KANKAKU_1) + TEXT_TATE * 8) + TEXT_TOP);
+                Text_Box_Item_2[i].Location = new System.Drawing.Point(TEXT_LEFT_2 + (((i % MAX_RETSU) * (TEXT_WIDTH + TEXT_YOKO_KANKAKU))), (((i / MAX_RETSU) * TEXT_TATE_KANKAKU_1) + TEXT_TATE * TEXT_TATE_KANKAKU_2) + TEXT_TOP);
                 KOBAN++;
                 if (KOBAN == 48)
                 {
@@ -122,7 +122,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 Label_Item_1[i].TextAlign = ContentAlignment.MiddleCenter;
                 Label_Item_1[i].Font = new Font("HGゴシック", 9);
                 // Both header rows sit at a fixed y of 96, above the tables at TEXT_TOP.
-                Label_Item_1[i].Location = new System.Drawing.Point(TEXT_LEFT_1 + (((i % MAX_RETSU) * TEXT_HEIGHT)), 96);
+                Label_Item_1[i].Location = new System.Drawing.Point(TEXT_LEFT_1 + (((i % MAX_RETSU) * (TEXT_WIDTH + TEXT_YOKO_KANKAKU))), 96);
                 KOBAN++;
             }
             KOBAN = 1;
@@ -136,7 +136,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 Label_Item_2[i].BackColor = System.Drawing.Color.Blue;
                 Label_Item_2[i].TextAlign = ContentAlignment.MiddleCenter;
                 Label_Item_2[i].Font = new Font("HGゴシック", 9);
-                Label_Item_2[i].Location = new System.Drawing.Point(TEXT_LEFT_2 + (((i % MAX_RETSU) * TEXT_HEIGHT)), 96);
+                Label_Item_2[i].Location = new System.Drawing.Point(TEXT_LEFT_2 + (((i % MAX_RETSU) * (TEXT_WIDTH + TEXT_YOKO_KANKAKU))), 96);
                 KOBAN++;
             }
 
@@ -152,7 +152,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 Label_Item_COPY_1[i].BackColor = System.Drawing.Color.Red;
                 Label_Item_COPY_1[i].TextAlign = ContentAlignment.MiddleCenter;
                 Label_Item_COPY_1[i].Font = new Font("HGゴシック", 9);
-                Label_Item_COPY_1[i].Location = new System.Drawing.Point(TEXT_LEFT_2 + (((i % MAX_RETSU) * TEXT_HEIGHT)), 50);
+                Label_Item_COPY_1[i].Location = new System.Drawing.Point(TEXT_LEFT_2 + (((i % MAX_RETSU) * (TEXT_WIDTH + TEXT_YOKO_KANKAKU))), 50);
             }
 
             Label_Item_COPY_2 = new Label[MAX_RETSU];
@@ -165,7 +165,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 Label_Item_COPY_2[i].BackColor = System.Drawing.Color.Green;
                 Label_Item_COPY_2[i].TextAlign = ContentAlignment.MiddleCenter;
                 Label_Item_COPY_2[i].Font = new Font("HGゴシック", 9);
-                Label_Item_COPY_2[i].Location = new System.Drawing.Point(TEXT_LEFT_2 + (((i % MAX_RETSU) * TEXT_HEIGHT)), 70);
+                Label_Item_COPY_2[i].Location = new System.Drawing.Point(TEXT_LEFT_2 + (((i % MAX_RETSU) * (TEXT_WIDTH + TEXT_YOKO_KANKAKU))), 70);
             }
 
             Label_Item_4 = new Label[20];
@@ -234,14 +234,14 @@ namespace シリアル変換_分配制御ユニット_サンプル
             this.ResumeLayout(false);
 
 
-            groupBox1.Top = JUSHIN_GD_TM;
+            groupBox1.Top = 60;
             groupBox1.Left = 0;
 
             groupBox1.Width = 1500;
             groupBox1.Height = 800;
             groupBox1.Visible = false;
 
-            groupBox7.Top = JUSHIN_GD_TM;
+            groupBox7.Top = 60;
             groupBox7.Left = 0;
 
 
@@ -250,8 +250,8 @@ namespace シリアル変換_分配制御ユニット_サンプル
             groupBox7.Visible = false;
 
             label11.Visible = false;
-            label11.Width = MAX_BUF;
-            label11.Top = MAX_RETSU;
+            label11.Width = 1000;
+            label11.Top = 24;
             label11.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
 
             groupBox7.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
@@ -407,18 +407,18 @@ namespace シリアル変換_分配制御ユニット_サンプル
             textBox1.Visible = false;
             label26.Visible = true;
             listBox1.Visible = true;
-            textBox2.Top = SETTEI_READ_GD_TM;
+            textBox2.Top = 5000;
 
             button11.Visible = false;
             label62.Visible = false;
             numericUpDown1.Visible = false;
             label63.Visible = false;
 
-            checkBox1.Top = TEXT_TATE_KANKAKU_3;
-            label20.Top = TEXT_TATE_KANKAKU_3;
-            End_code.Top = TEXT_TATE_KANKAKU_1;
-            label28.Top = TEXT_TATE_KANKAKU_3;
-            End_miji.Top = TEXT_TATE_KANKAKU_1;
+            checkBox1.Top = 32;
+            label20.Top = 32;
+            End_code.Top = 28;
+            label28.Top = 32;
+            End_miji.Top = 28;
 
         }
 
@@ -675,7 +675,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
         private void tabControl_ini()
         {
             this.tabControl1.Width = 553;
-            this.tabControl1.Top = TEXT_WIDTH;
+            this.tabControl1.Top = 25;
             this.tabControl1.Left = 16;
             this.tabControl1.SizeMode = TabSizeMode.Fixed;
             this.tabControl1.ItemSize = new System.Drawing.Size(110, 30); // fixed size for all the tabs
@@ -813,7 +813,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                     button4.Enabled = true;
                     label11.Left = 570;
                     label11.Visible = true;
-                    label11.Width = MAX_BUF;
+                    label11.Width = 1000;
                     Jushin_sel_radioButton_01_30_sub(0);
                     serialPort_close_2();
                     break;

@@ -238,7 +238,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
 
                     // tx_set_mode 0 is a full write: 30 RX tables, then 90 TX tables, then
                     // converter and timer settings. Any other mode jumps to step 7, skipping the
-                    // table frames, and starts the index at JUSHIN_GD_TM and the progress count
+                    // table frames, and starts the index at 60 and the progress count
                     // at 90.
                     if (tx_set_mode == 0)
                     {
@@ -248,7 +248,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                     }
                     else
                     {
-                        Settei_Dembun_tx_ix = JUSHIN_GD_TM;
+                        Settei_Dembun_tx_ix = 60;
                         progressBar1_cnt = 90;
                         si_Settei_Dembun_Soshin_Main = 7;
                     }
@@ -887,10 +887,10 @@ namespace シリアル変換_分配制御ユニット_サンプル
 
             if (mode == 0)
             {
-                // Tables are stored RX_GD_TM_KOTEI per row, 48 cells apart. For example, if
-                // RX_GD_TM_KOTEI were 10, table 13 would be row 1, starting at cell 144.
-                no_robo_height = no_wak / RX_GD_TM_KOTEI;
-                no_robo_lw = (no_wak % RX_GD_TM_KOTEI) * 48;
+                // Tables are stored 10 per row, 48 cells apart. For example, table 13 is row 1,
+                // starting at cell 144.
+                no_robo_height = no_wak / 10;
+                no_robo_lw = (no_wak % 10) * 48;
                 for (ii = 0; ii < MAX_RETSU; ii++)
                 {
                     if (moji_hairetsu_buf_1[no_robo_height, no_robo_lw + ii] == "")
@@ -911,8 +911,8 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 // TX indices arrive offset by 30, so the offset is removed before mapping into
                 // moji_hairetsu_buf_2.
                 no_wak -= 30;
-                no_robo_height = no_wak / RX_GD_TM_KOTEI;
-                no_robo_lw = (no_wak % RX_GD_TM_KOTEI) * 48;
+                no_robo_height = no_wak / 10;
+                no_robo_lw = (no_wak % 10) * 48;
                 for (ii = 0; ii < MAX_RETSU; ii++)
                 {
                     if (moji_hairetsu_buf_2[no_robo_height, no_robo_lw + ii] == "")
@@ -947,8 +947,8 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 tx_dtat_buf[ii] = 0;
             }
 
-            no_robo_height = no_wak / RX_GD_TM_KOTEI;
-            no_robo_lw = (no_wak % RX_GD_TM_KOTEI) * 48;
+            no_robo_height = no_wak / 10;
+            no_robo_lw = (no_wak % 10) * 48;
 
             tmp_moji = "";
             for (ii = 0; ii < MAX_RETSU; ii++)
@@ -984,8 +984,8 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 tx_dtat_buf[ii] = 0;
             }
 
-            no_robo_height = no_wak / RX_GD_TM_KOTEI;
-            no_robo_lw = (no_wak % RX_GD_TM_KOTEI) * 48;
+            no_robo_height = no_wak / 10;
+            no_robo_lw = (no_wak % 10) * 48;
 
             tmp_moji = "";
             for (ii = 0; ii < MAX_RETSU; ii++)
@@ -1298,8 +1298,8 @@ namespace シリアル変換_分配制御ユニット_サンプル
             Jushin_sel_radioButton_no = dt;
             // Maps the selected position to a buffer row and column, in the same way as in
             // Dembun_Len_Sanshutsu.
-            matrix_height = Jushin_sel_radioButton_no / RX_GD_TM_KOTEI;
-            matrix_lw = Jushin_sel_radioButton_no % RX_GD_TM_KOTEI;
+            matrix_height = Jushin_sel_radioButton_no / 10;
+            matrix_lw = Jushin_sel_radioButton_no % 10;
 
             for (ii = 0; ii < MAX_RETSU; ii++)
             {

@@ -31,10 +31,6 @@ namespace シリアル変換_分配制御ユニット_サンプル
         public const int TEXT_TATE_KANKAKU_3 = 32;
         public const int TEXT_YOKO_KANKAKU = 1;
 
-        /// <summary>
-        /// The Keisoku buffers are sized with a literal 6, not with this constant, so changing it
-        /// does not resize them.
-        /// </summary>
         public const int TM_KEISOKU_MAX = 6; //計測タイマー個数
 
         public const int JUSHIN_GD_TM = 60; //通信タイムアウト値
@@ -102,12 +98,11 @@ namespace シリアル変換_分配制御ユニット_サンプル
         private System.Windows.Forms.TextBox[] Text_Box_Item_2;           //テキストボックス用配列
 
         /// <summary>
-        /// Sized 6 by literal, matching TM_KEISOKU_MAX. Entries hold DateTime.MinValue and 0 until
-        /// a timer is started.
+        /// Entries hold DateTime.MinValue and 0 until a timer is started.
         /// </summary>
-        public DateTime[] Keisoku_startDt_buf = new DateTime[6];   //計測タイマー全体
-        public int[] Keisoku_tmkeika_buf = new int[6];   //計測タイマー全体
-        public int[] Keisoku_time_dat_buf = new int[6];   //計測タイマー全体
+        public DateTime[] Keisoku_startDt_buf = new DateTime[TM_KEISOKU_MAX];   //計測タイマー全体
+        public int[] Keisoku_tmkeika_buf = new int[TM_KEISOKU_MAX];   //計測タイマー全体
+        public int[] Keisoku_time_dat_buf = new int[TM_KEISOKU_MAX];   //計測タイマー全体
 
 
         int peji_ix;                                               //ページインデックス
