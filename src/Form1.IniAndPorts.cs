@@ -493,7 +493,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 serialPort1.PortName = comboBox1.Text;
                 // The first port always opens at 9600 bps, 8 data bits, no parity, one stop bit,
                 // regardless of the boxes.
-                serialPort1.BaudRate = Convert.ToInt32(9600);
+                serialPort1.BaudRate = 9600;
                 serialPort1.DataBits = 8;
                 serialPort1.Parity = Parity.None;
                 serialPort1.StopBits = System.IO.Ports.StopBits.One;

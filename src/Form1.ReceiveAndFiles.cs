@@ -50,29 +50,29 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 }
                 else if (CMD == 0x7B)
                 {
-                    a = Convert.ToInt16(Convert.ToInt16(cmid(Rx_Data_Dat_1, 11, 2), 16));
-                    b = Convert.ToInt16(Convert.ToInt16(cmid(Rx_Data_Dat_1, 13, 2), 16));
+                    a = Convert.ToInt16(cmid(Rx_Data_Dat_1, 11, 2), 16);
+                    b = Convert.ToInt16(cmid(Rx_Data_Dat_1, 13, 2), 16);
                     // Two bytes form a big-endian 16-bit value: a=0x01, b=0x2C gives c=300.
                     c = (a << 8) + b;
                     numericUpDown1.Value = RX_GD_TM_KOTEI;
                 }
                 else if (CMD == 0x7C)
                 {
-                    a = Convert.ToInt16(Convert.ToInt16(cmid(Rx_Data_Dat_1, 11, 2), 16));
-                    b = Convert.ToInt16(Convert.ToInt16(cmid(Rx_Data_Dat_1, 13, 2), 16));
+                    a = Convert.ToInt16(cmid(Rx_Data_Dat_1, 11, 2), 16);
+                    b = Convert.ToInt16(cmid(Rx_Data_Dat_1, 13, 2), 16);
                     c = (a << 8) + b;
-                    numericUpDown2.Value = Convert.ToDecimal(c);
+                    numericUpDown2.Value = c;
                 }
                 else if (CMD == 0x7D)
                 {
-                    a = Convert.ToInt16(Convert.ToInt16(cmid(Rx_Data_Dat_1, 11, 2), 16));
-                    b = Convert.ToInt16(Convert.ToInt16(cmid(Rx_Data_Dat_1, 13, 2), 16));
+                    a = Convert.ToInt16(cmid(Rx_Data_Dat_1, 11, 2), 16);
+                    b = Convert.ToInt16(cmid(Rx_Data_Dat_1, 13, 2), 16);
                     c = (a << 8) + b;
-                    numericUpDown3.Value = Convert.ToDecimal(c);
+                    numericUpDown3.Value = c;
                 }
                 else if (CMD == 0x7E)
                 {
-                    a = Convert.ToInt16(Convert.ToInt16(cmid(Rx_Data_Dat_1, 11, 2), 16));
+                    a = Convert.ToInt16(cmid(Rx_Data_Dat_1, 11, 2), 16);
                     b = Convert.ToInt16(cmid(Rx_Data_Dat_1, 13, 2), 16);
                     // The end code byte is shown as two uppercase hex digits. For b=0x0D, ToString
                     // gives "d", padding gives "00d", cright keeps "0d", and ToUpper makes "0D".
@@ -80,7 +80,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                     End_code.Text = "00" + End_code.Text;
                     End_code.Text = cright(End_code.Text, 2);
                     End_code.Text = End_code.Text.ToUpper();
-                    End_miji.Text = Moji_Char_Henkan(Convert.ToString(End_code.Text));
+                    End_miji.Text = Moji_Char_Henkan(End_code.Text);
                     if (a == 1)
                     {
                         checkBox1.Checked = true;

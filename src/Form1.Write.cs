@@ -607,31 +607,31 @@ namespace シリアル変換_分配制御ユニット_サンプル
         {
             tx_buf[0] = (byte)'R';
             tx_buf[1] = (byte)'S';
-            tx_buf[2] = (byte)0;
+            tx_buf[2] = 0;
             // Settings frame layout: 'R' 'S', the item number (0 to 2 for converters, 3 to 6 for
             // the others), the payload length, then the payload. Here the payload is 4 bytes, so 8
             // bytes are sent in total.
-            tx_buf[3] = (byte)4;
+            tx_buf[3] = 4;
 
             // Baud rate index: 9600 is 0, 14400 is 1, 19200 is 2, 38400 is 3. Any other text,
             // including an empty one, gives 4.
-            if (BORETO_DAT_0.Text == "9600") tx_buf[4] = (byte)(0);
-            else if (BORETO_DAT_0.Text == "14400") tx_buf[4] = (byte)(1);
-            else if (BORETO_DAT_0.Text == "19200") tx_buf[4] = (byte)(2);
-            else if (BORETO_DAT_0.Text == "38400") tx_buf[4] = (byte)(3);
-            else tx_buf[4] = (byte)(4);
+            if (BORETO_DAT_0.Text == "9600") tx_buf[4] = 0;
+            else if (BORETO_DAT_0.Text == "14400") tx_buf[4] = 1;
+            else if (BORETO_DAT_0.Text == "19200") tx_buf[4] = 2;
+            else if (BORETO_DAT_0.Text == "38400") tx_buf[4] = 3;
+            else tx_buf[4] = 4;
 
             // Parity: None is 0, Odd is 1, and anything else is 2. Stop bits: "1bit" is 0, and
             // anything else is 1. Data bits: "7bit" is 0, and anything else is 1.
-            if (PARITEI_DAT_0.Text == "None") tx_buf[5] = (byte)(0);
-            else if (PARITEI_DAT_0.Text == "Odd") tx_buf[5] = (byte)(1);
-            else tx_buf[5] = (byte)(2);
+            if (PARITEI_DAT_0.Text == "None") tx_buf[5] = 0;
+            else if (PARITEI_DAT_0.Text == "Odd") tx_buf[5] = 1;
+            else tx_buf[5] = 2;
 
-            if (SUTOPPUBITTO_DAT_0.Text == "1bit") tx_buf[6] = (byte)(0);
-            else tx_buf[6] = (byte)(1);
+            if (SUTOPPUBITTO_DAT_0.Text == "1bit") tx_buf[6] = 0;
+            else tx_buf[6] = 1;
 
-            if (DETACHO_DAT_0.Text == "7bit") tx_buf[7] = (byte)(0);
-            else tx_buf[7] = (byte)(1);
+            if (DETACHO_DAT_0.Text == "7bit") tx_buf[7] = 0;
+            else tx_buf[7] = 1;
 
             // The ack flags are cleared before writing, so a reply that arrives quickly is not
             // lost. The state machine reads ack_rx_flg to see the result.
@@ -658,24 +658,24 @@ namespace シリアル変換_分配制御ユニット_サンプル
         {
             tx_buf[0] = (byte)'R';
             tx_buf[1] = (byte)'S';
-            tx_buf[2] = (byte)1;
-            tx_buf[3] = (byte)4;
+            tx_buf[2] = 1;
+            tx_buf[3] = 4;
 
-            if (BORETO_DAT_1.Text == "9600") tx_buf[4] = (byte)(0);
-            else if (BORETO_DAT_1.Text == "14400") tx_buf[4] = (byte)(1);
-            else if (BORETO_DAT_1.Text == "19200") tx_buf[4] = (byte)(2);
-            else if (BORETO_DAT_1.Text == "38400") tx_buf[4] = (byte)(3);
-            else tx_buf[4] = (byte)(4);
+            if (BORETO_DAT_1.Text == "9600") tx_buf[4] = 0;
+            else if (BORETO_DAT_1.Text == "14400") tx_buf[4] = 1;
+            else if (BORETO_DAT_1.Text == "19200") tx_buf[4] = 2;
+            else if (BORETO_DAT_1.Text == "38400") tx_buf[4] = 3;
+            else tx_buf[4] = 4;
 
-            if (PARITEI_DAT_1.Text == "None") tx_buf[5] = (byte)(0);
-            else if (PARITEI_DAT_1.Text == "Odd") tx_buf[5] = (byte)(1);
-            else tx_buf[5] = (byte)(2);
+            if (PARITEI_DAT_1.Text == "None") tx_buf[5] = 0;
+            else if (PARITEI_DAT_1.Text == "Odd") tx_buf[5] = 1;
+            else tx_buf[5] = 2;
 
-            if (SUTOPPUBITTO_DAT_1.Text == "1bit") tx_buf[6] = (byte)(0);
-            else tx_buf[6] = (byte)(1);
+            if (SUTOPPUBITTO_DAT_1.Text == "1bit") tx_buf[6] = 0;
+            else tx_buf[6] = 1;
 
-            if (DETACHO_DAT_1.Text == "7bit") tx_buf[7] = (byte)(0);
-            else tx_buf[7] = (byte)(1);
+            if (DETACHO_DAT_1.Text == "7bit") tx_buf[7] = 0;
+            else tx_buf[7] = 1;
 
             ack_machi_flg = 1;
             ack_rx_flg = "";        // 受信ACK文字列初期化
@@ -698,24 +698,24 @@ namespace シリアル変換_分配制御ユニット_サンプル
         {
             tx_buf[0] = (byte)'R';
             tx_buf[1] = (byte)'S';
-            tx_buf[2] = (byte)2;
-            tx_buf[3] = (byte)4;
+            tx_buf[2] = 2;
+            tx_buf[3] = 4;
 
-            if (BORETO_DAT_2.Text == "9600") tx_buf[4] = (byte)(0);
-            else if (BORETO_DAT_2.Text == "14400") tx_buf[4] = (byte)(1);
-            else if (BORETO_DAT_2.Text == "19200") tx_buf[4] = (byte)(2);
-            else if (BORETO_DAT_2.Text == "38400") tx_buf[4] = (byte)(3);
-            else tx_buf[4] = (byte)(4);
+            if (BORETO_DAT_2.Text == "9600") tx_buf[4] = 0;
+            else if (BORETO_DAT_2.Text == "14400") tx_buf[4] = 1;
+            else if (BORETO_DAT_2.Text == "19200") tx_buf[4] = 2;
+            else if (BORETO_DAT_2.Text == "38400") tx_buf[4] = 3;
+            else tx_buf[4] = 4;
 
-            if (PARITEI_DAT_2.Text == "None") tx_buf[5] = (byte)(0);
-            else if (PARITEI_DAT_2.Text == "Odd") tx_buf[5] = (byte)(1);
-            else tx_buf[5] = (byte)(2);
+            if (PARITEI_DAT_2.Text == "None") tx_buf[5] = 0;
+            else if (PARITEI_DAT_2.Text == "Odd") tx_buf[5] = 1;
+            else tx_buf[5] = 2;
 
-            if (SUTOPPUBITTO_DAT_2.Text == "1bit") tx_buf[6] = (byte)(0);
-            else tx_buf[6] = (byte)(1);
+            if (SUTOPPUBITTO_DAT_2.Text == "1bit") tx_buf[6] = 0;
+            else tx_buf[6] = 1;
 
-            if (DETACHO_DAT_2.Text == "7bit") tx_buf[7] = (byte)(0);
-            else tx_buf[7] = (byte)(1);
+            if (DETACHO_DAT_2.Text == "7bit") tx_buf[7] = 0;
+            else tx_buf[7] = 1;
 
             ack_machi_flg = 1;
             ack_rx_flg = "";        // 受信ACK文字列初期化
@@ -739,8 +739,8 @@ namespace シリアル変換_分配制御ユニット_サンプル
             Int32 ge_taima;
             tx_buf[0] = (byte)'R';
             tx_buf[1] = (byte)'S';
-            tx_buf[2] = (byte)3;
-            tx_buf[3] = (byte)2;
+            tx_buf[2] = 3;
+            tx_buf[3] = 2;
 
             // The 16-bit value is sent high byte first. For example, 1000 gives the bytes 0x03 and
             // 0xE8. Values above 65535 lose their upper bits.
@@ -771,8 +771,8 @@ namespace シリアル変換_分配制御ユニット_サンプル
             Int32 ack_taima;
             tx_buf[0] = (byte)'R';
             tx_buf[1] = (byte)'S';
-            tx_buf[2] = (byte)4;
-            tx_buf[3] = (byte)2;
+            tx_buf[2] = 4;
+            tx_buf[3] = 2;
 
             ack_taima = (Int32)numericUpDown2.Value;
 
@@ -801,8 +801,8 @@ namespace シリアル変換_分配制御ユニット_サンプル
             Int32 renzoku;
             tx_buf[0] = (byte)'R';
             tx_buf[1] = (byte)'S';
-            tx_buf[2] = (byte)5;
-            tx_buf[3] = (byte)2;
+            tx_buf[2] = 5;
+            tx_buf[3] = 2;
 
             renzoku = (Int32)numericUpDown3.Value;
 
@@ -830,18 +830,18 @@ namespace シリアル変換_分配制御ユニット_サンプル
         {
             tx_buf[0] = (byte)'R';
             tx_buf[1] = (byte)'S';
-            tx_buf[2] = (byte)6;
+            tx_buf[2] = 6;
             // Payload: byte 4 is the flag for whether an end code is used, and byte 5 is the code
             // itself. The code is sent even when the flag is 0.
-            tx_buf[3] = (byte)2;
+            tx_buf[3] = 2;
 
             if (checkBox1.Checked)
             {
-                tx_buf[4] = (byte)(1);            // EOF文字コードあり
+                tx_buf[4] = 1;            // EOF文字コードあり
             }
             else
             {
-                tx_buf[4] = (byte)(0);            // EOF文字コードなし
+                tx_buf[4] = 0;            // EOF文字コードなし
             }
 
             try
@@ -853,7 +853,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
             }
             catch
             {
-                tx_buf[5] = (byte)(0x0a);
+                tx_buf[5] = 0x0a;
             }
             ack_machi_flg = 1;
             ack_rx_flg = "";        // 受信ACK文字列初期化
@@ -1010,7 +1010,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
         {
             try
             {
-                tx_buf[0] = (byte)0x06;
+                tx_buf[0] = 0x06;
                 serialPort1.Write(tx_buf, 0, 1);
             }
             catch
@@ -1033,9 +1033,9 @@ namespace シリアル変換_分配制御ユニット_サンプル
             try
             {
                 tx_buf[4] = (byte)(Dembun_Len_Sanshutsu(0, rx_no));
-                for (int ii = 0; ii < (int)tx_buf[4]; ii++)
+                for (int ii = 0; ii < tx_buf[4]; ii++)
                 {
-                    tx_buf[5 + ii] = (byte)(tx_dtat_buf[ii]);
+                    tx_buf[5 + ii] = tx_dtat_buf[ii];
                 }
             }
             catch
@@ -1075,9 +1075,9 @@ namespace シリアル変換_分配制御ユニット_サンプル
             try
             {
                 tx_buf[4] = (byte)(Dembun_Len_Sanshutsu(1, rx_no));
-                for (int ii = 0; ii < (int)tx_buf[4]; ii++)
+                for (int ii = 0; ii < tx_buf[4]; ii++)
                 {
-                    tx_buf[5 + ii] = (byte)(tx_dtat_buf[ii]);
+                    tx_buf[5 + ii] = tx_dtat_buf[ii];
                 }
             }
             catch
@@ -1269,7 +1269,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
             write_tx_buf[2] = (byte)'A';
             write_tx_buf[3] = (byte)'D';
             // Only 4 bytes are written, so this fifth byte is not sent.
-            write_tx_buf[4] = (byte)(0);
+            write_tx_buf[4] = 0;
 
             try
             {
