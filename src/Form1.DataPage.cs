@@ -112,7 +112,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
         {
             // tankai picks the table row and retsu the 48-cell block inside it. For example, radio
             // number 23 gives row 2 and a block starting at cell 3 * 48 = 144.
-            int tankai = tankai = Jushin_sel_radioButton_no / 10;
+            int tankai = Jushin_sel_radioButton_no / 10;
             int retsu = Jushin_sel_radioButton_no % 10;
             int i = 0;
             int rxs = 0;
@@ -132,8 +132,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                     }
                     // Each cell holds hex text. A cell that is not valid hex throws a
                     // FormatException here, which is not caught in this method.
-                    int bb = Convert.ToInt32(moji_hairetsu_buf_1[tankai, retsu * 48 + i], 16);
-                    tx_buf[i] = (byte)bb;
+                    tx_buf[i] = (byte)Convert.ToInt32(moji_hairetsu_buf_1[tankai, retsu * 48 + i], 16);
                 }
                 {
                     // The listing loops below reuse i, so the byte count is kept for the write.
@@ -222,8 +221,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                         {
                             break;
                         }
-                        int bb = Convert.ToInt32(moji_hairetsu_buf_1[tankai, retsu * 48 + i], 16);
-                        tx_buf[i + rxs] = (byte)bb;
+                        tx_buf[i + rxs] = (byte)Convert.ToInt32(moji_hairetsu_buf_1[tankai, retsu * 48 + i], 16);
                     }
                     {
                         string json;
@@ -438,11 +436,10 @@ namespace シリアル変換_分配制御ユニット_サンプル
         private void button11_color_ini()
         {
             button11.Text = "単体書込み";
-            // The green set here is replaced by orange two lines later. Only the final color is
+            // The green set here is replaced by orange on the next line. Only the final color is
             // shown.
             button11.BackColor = Color.Green;
-            Color c = System.Drawing.Color.FromArgb(255, 128, 0);
-            button11.BackColor = c;
+            button11.BackColor = System.Drawing.Color.FromArgb(255, 128, 0);
             button11.Enabled = true;
             all_tx_button_ini();
         }

@@ -126,9 +126,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
             string key2;
             string key3;
 
-            string Html = "";
-            string Html_buf = Html.Replace("\r", "");
-            string[] Item_buf = Html_buf.Split(',');
+            string[] Item_buf;
             System.Text.StringBuilder sbounder = new System.Text.StringBuilder(1024);
 
             // i.niディレクトリの特定

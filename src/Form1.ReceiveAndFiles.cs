@@ -30,11 +30,9 @@ namespace シリアル変換_分配制御ユニット_サンプル
             // than the frame holds makes cmid return "", so only the bytes present are copied.
             n = Convert.ToInt16(cmid(Rx_Data_Dat_1, 11, 2), 16);
 
-            int tmp = CMD;
-
             try
             {
-                int a, b, c, d;
+                int a, b, c;
                 if (CMD == 0x7F)
                 {
                     char a1 = Convert.ToChar(Convert.ToInt16(cmid(Rx_Data_Dat_1, 11, 2), 16));
@@ -102,15 +100,15 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 {
                     for (b = 0; b < n; b++)
                     {
-                        // The command number is split into a row (tmp / 10) and a
-                        // 48-column block (tmp % 10 * 48). A remainder of 2 puts byte
+                        // The command number is split into a row (CMD / 10) and a
+                        // 48-column block (CMD % 10 * 48). A remainder of 2 puts byte
                         // b at column 96+b. The raw hex goes into the first MAX_RETSU columns of
                         // the block, and its displayed form into the following MAX_RETSU columns.
-                        moji_hairetsu_buf_1[(tmp / 10), (tmp % 10 * 48) + b] =
+                        moji_hairetsu_buf_1[(CMD / 10), (CMD % 10 * 48) + b] =
                         cmid(Rx_Data_Dat_1, (13 + (b * 2)), 2);
 
-                        Text_Box_Item_1_KeyUp_sub_sp((tmp / 10), (tmp % 10 * 48) + MAX_RETSU + (b % MAX_RETSU),
-                        moji_hairetsu_buf_1[(tmp / 10), (tmp % 10 * 48) + b]);
+                        Text_Box_Item_1_KeyUp_sub_sp((CMD / 10), (CMD % 10 * 48) + MAX_RETSU + (b % MAX_RETSU),
+                        moji_hairetsu_buf_1[(CMD / 10), (CMD % 10 * 48) + b]);
 
                     }
                 }
@@ -120,10 +118,10 @@ namespace シリアル変換_分配制御ユニット_サンプル
                     {
                         // Commands from 30 upward go to the second buffer, with the row shifted
                         // down by 3 so that it starts at 0 there.
-                        moji_hairetsu_buf_2[(tmp / 10) - 3, (tmp % 10 * 48) + b] =
+                        moji_hairetsu_buf_2[(CMD / 10) - 3, (CMD % 10 * 48) + b] =
                         cmid(Rx_Data_Dat_1, (13 + (b * 2)), 2);
 
-                        moji_hairetsu_buf_2[(tmp / 10) - 3, (tmp % 10 * 48) + b + MAX_RETSU] =
+                        moji_hairetsu_buf_2[(CMD / 10) - 3, (CMD % 10 * 48) + b + MAX_RETSU] =
                         Moji_Char_Henkan(cmid(Rx_Data_Dat_1, (13 + (b * 2)), 2));
                     }
                 }
@@ -166,13 +164,6 @@ namespace シリアル変換_分配制御ユニット_サンプル
         private void Rx_jushin_Main_1()
 		{
             int a, b, c;
-
-            string tmp_data = "";
-
-            string tmp_data2 = tmp_data.Replace("\r", "");
-            char[] punct = new char[1];
-            punct[0] = ',';
-            string[] words = tmp_data2.Split(punct);
 
             // The ring is empty when the read index equals the write index. Only this method
             // advances tr_ix_1, and only the receive handler advances in_ix_1.
@@ -984,8 +975,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 // of buffer cells plus 18 fields.
                 dt_tmp = dt_tmp + End_miji.Text;
 
-                System.IO.StreamWriter sw = null;
-                sw = File.CreateText(saveFileDialog1.FileName);
+                System.IO.StreamWriter sw = File.CreateText(saveFileDialog1.FileName);
                 try
                 {
                     sw.WriteLine(dt_tmp);
@@ -1011,12 +1001,8 @@ namespace シリアル変換_分配制御ユニット_サンプル
         {
             int a, b, c;
 
-            string tmp_data = "";
-
-            string tmp_data2 = tmp_data.Replace("\r", "");
-            char[] punct = new char[1];
-            punct[0] = ',';
-            string[] words = tmp_data2.Split(punct);
+            string tmp_data;
+            string[] words;
             System.IO.StreamReader sr = null;
 
             openFileDialog1.Filter = "テキスト(*.txt)|*.txt|All files(*.*)|*.*";
@@ -1034,10 +1020,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                     while ((tmp_data = sr.ReadLine()) != null)
                     {
                         //,を区切り文字にしてmojiretuにセットする
-                        string tmp_data2_1 = tmp_data;
-                        char[] punct_1 = new char[1];
-                        punct_1[0] = ',';
-                        words = tmp_data2_1.Split(punct_1);
+                        words = tmp_data.Split(',');
 
                         if (words.Length == 5778)
                         {

@@ -527,9 +527,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
 
         private void all_tx_button_ini()
         {
-            System.Drawing.Color BackColor_dt = System.Drawing.Color.FromArgb(255, 128, 0);
-
-            button2.BackColor = BackColor_dt;
+            button2.BackColor = System.Drawing.Color.FromArgb(255, 128, 0);
             button2.Text = "設定書込み";
             button2.ForeColor = System.Drawing.Color.Black;
         }

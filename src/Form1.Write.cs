@@ -941,7 +941,6 @@ namespace シリアル変換_分配制御ユニット_サンプル
             int moji_tmp;
             string tmp_moji;
 
-            ii = 0;
             for (ii = 0; ii < MAX_RETSU; ii++)
             {
                 tx_dtat_buf[ii] = 0;
@@ -978,7 +977,6 @@ namespace シリアル変換_分配制御ユニット_サンプル
             int moji_tmp;
             string tmp_moji;
 
-            ii = 0;
             for (ii = 0; ii < MAX_RETSU; ii++)
             {
                 tx_dtat_buf[ii] = 0;
