@@ -137,14 +137,14 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 {
                     // The listing loops below reuse i, so the byte count is kept for the write.
                     int soshin_su = i;
-                    string json1;
-                    string json;
+                    string moji_1;
+                    string moji;
                     string box_geta = "";
-                    //--json2-------
-                    json1 = Dembun_Len_Sanshutsu_SP1(1, Jushin_sel_radioButton_no);
+                    //--送信-1-------
+                    moji_1 = Dembun_Len_Sanshutsu_SP1(1, Jushin_sel_radioButton_no);
                     // An empty string means nothing is logged for this table. The bytes copied
                     // above are still sent.
-                    if (json1 != "")
+                    if (moji_1 != "")
                     {
                         for (i = 0; i < MAX_RETSU; i++)
                         {
@@ -153,15 +153,15 @@ namespace シリアル変換_分配制御ユニット_サンプル
                                 box_geta += "[" + moji_hairetsu_buf_2[tankai, retsu * 48 + i] + "]";
                             }
                         }
-                        listBox2.Items.Add(json1 + " " + box_geta);
+                        listBox2.Items.Add(moji_1 + " " + box_geta);
                         listBox2.SetSelected(listBox2.Items.Count - 1, true);
                     }
                     //-------
 
-                    //--json1-------
+                    //--送信-2-------
                     box_geta = "";
-                    json = Dembun_Len_Sanshutsu_SP1(1, Jushin_sel_radioButton_no + 30);
-                    if (json != "")
+                    moji = Dembun_Len_Sanshutsu_SP1(1, Jushin_sel_radioButton_no + 30);
+                    if (moji != "")
                     {
                         for (i = 0; i < MAX_RETSU; i++)
                         {
@@ -173,14 +173,14 @@ namespace シリアル変換_分配制御ユニット_サンプル
                                 box_geta += "[" + moji_hairetsu_buf_2[tankai + 3, retsu * 48 + i] + "]";
                             }
                         }
-                        listBox3.Items.Add(json + " " + box_geta);
+                        listBox3.Items.Add(moji + " " + box_geta);
                         listBox3.SetSelected(listBox3.Items.Count - 1, true);
                     }
                     //-------
-                    //--json-------
+                    //--ACK-------
                     box_geta = "";
-                    json = Dembun_Len_Sanshutsu_SP1(1, Jushin_sel_radioButton_no + 60);
-                    if (json != "")
+                    moji = Dembun_Len_Sanshutsu_SP1(1, Jushin_sel_radioButton_no + 60);
+                    if (moji != "")
                     {
                         for (i = 0; i < MAX_RETSU; i++)
                         {
@@ -189,7 +189,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
                                 box_geta += "[" + moji_hairetsu_buf_2[tankai + 6, retsu * 48 + i] + "]";
                             }
                         }
-                        listBox1.Items.Add(json + " " + box_geta);
+                        listBox1.Items.Add(moji + " " + box_geta);
                         listBox1.SetSelected(listBox1.Items.Count - 1, true);
                     }
                     //-------
@@ -224,18 +224,18 @@ namespace シリアル変換_分配制御ユニット_サンプル
                         tx_buf[i + rxs] = (byte)Convert.ToInt32(moji_hairetsu_buf_1[tankai, retsu * 48 + i], 16);
                     }
                     {
-                        string json;
-                        json = Dembun_Len_Sanshutsu_SP2(0, Jushin_sel_radioButton_no);
-                        if (json != "")
+                        string moji;
+                        moji = Dembun_Len_Sanshutsu_SP2(0, Jushin_sel_radioButton_no);
+                        if (moji != "")
                         {
                             if (comboBox3.Text == "送信-1")
                             {
-                                listBox2.Items.Add(json);
+                                listBox2.Items.Add(moji);
                                 listBox2.SetSelected(listBox2.Items.Count - 1, true);
                             }
                             else
                             {
-                                listBox3.Items.Add(json);
+                                listBox3.Items.Add(moji);
                                 listBox3.SetSelected(listBox3.Items.Count - 1, true);
                             }
                         }

@@ -127,94 +127,94 @@ namespace シリアル変換_分配制御ユニット_サンプル
             string key3;
 
             string[] Item_buf;
-            System.Text.StringBuilder sbounder = new System.Text.StringBuilder(1024);
+            System.Text.StringBuilder ini_dt = new System.Text.StringBuilder(1024);
 
             // i.niディレクトリの特定
             setDirectory = System.Environment.CurrentDirectory;
 
             // i.niよりCOMポートの設定値を読込
-            IniFileHandler.GetPrivateProfileString("通信ポート設定_com1", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-            if (Convert.ToString(sbounder) != "default")
+            IniFileHandler.GetPrivateProfileString("通信ポート設定_com1", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+            if (Convert.ToString(ini_dt) != "default")
             {
-                comboBox1.Text = Convert.ToString(sbounder);
+                comboBox1.Text = Convert.ToString(ini_dt);
             }
 
-            IniFileHandler.GetPrivateProfileString("受信ポート設定_com_1", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-            if (Convert.ToString(sbounder) != "default")
+            IniFileHandler.GetPrivateProfileString("受信ポート設定_com_1", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+            if (Convert.ToString(ini_dt) != "default")
             {
-                comboBox2.Text = Convert.ToString(sbounder);
+                comboBox2.Text = Convert.ToString(ini_dt);
             }
-            IniFileHandler.GetPrivateProfileString("BORETO_DAT_1", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-            if (Convert.ToString(sbounder) != "default")
+            IniFileHandler.GetPrivateProfileString("BORETO_DAT_1", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+            if (Convert.ToString(ini_dt) != "default")
             {
-                BORETO_DAT_1.Text = Convert.ToString(sbounder);
+                BORETO_DAT_1.Text = Convert.ToString(ini_dt);
             }
-            IniFileHandler.GetPrivateProfileString("PARITEI_DAT_1", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-            if (Convert.ToString(sbounder) != "default")
+            IniFileHandler.GetPrivateProfileString("PARITEI_DAT_1", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+            if (Convert.ToString(ini_dt) != "default")
             {
-                PARITEI_DAT_1.Text = Convert.ToString(sbounder);
+                PARITEI_DAT_1.Text = Convert.ToString(ini_dt);
             }
-            IniFileHandler.GetPrivateProfileString("SUTOPPUBITTO_DAT_1", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-            if (Convert.ToString(sbounder) != "default")
+            IniFileHandler.GetPrivateProfileString("SUTOPPUBITTO_DAT_1", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+            if (Convert.ToString(ini_dt) != "default")
             {
-                SUTOPPUBITTO_DAT_1.Text = Convert.ToString(sbounder);
+                SUTOPPUBITTO_DAT_1.Text = Convert.ToString(ini_dt);
             }
-            IniFileHandler.GetPrivateProfileString("DETACHO_DAT_1", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-            if (Convert.ToString(sbounder) != "default")
+            IniFileHandler.GetPrivateProfileString("DETACHO_DAT_1", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+            if (Convert.ToString(ini_dt) != "default")
             {
-                DETACHO_DAT_1.Text = Convert.ToString(sbounder);
+                DETACHO_DAT_1.Text = Convert.ToString(ini_dt);
             }
 
 
-            IniFileHandler.GetPrivateProfileString("BORETO_DAT_2", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-            if (Convert.ToString(sbounder) != "default")
+            IniFileHandler.GetPrivateProfileString("BORETO_DAT_2", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+            if (Convert.ToString(ini_dt) != "default")
             {
-                BORETO_DAT_0.Text = Convert.ToString(sbounder);
+                BORETO_DAT_0.Text = Convert.ToString(ini_dt);
             }
-            IniFileHandler.GetPrivateProfileString("PARITEI_DAT_2", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-            if (Convert.ToString(sbounder) != "default")
+            IniFileHandler.GetPrivateProfileString("PARITEI_DAT_2", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+            if (Convert.ToString(ini_dt) != "default")
             {
-                PARITEI_DAT_0.Text = Convert.ToString(sbounder);
+                PARITEI_DAT_0.Text = Convert.ToString(ini_dt);
             }
-            IniFileHandler.GetPrivateProfileString("SUTOPPUBITTO_DAT_2", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-            if (Convert.ToString(sbounder) != "default")
+            IniFileHandler.GetPrivateProfileString("SUTOPPUBITTO_DAT_2", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+            if (Convert.ToString(ini_dt) != "default")
             {
-                SUTOPPUBITTO_DAT_0.Text = Convert.ToString(sbounder);
+                SUTOPPUBITTO_DAT_0.Text = Convert.ToString(ini_dt);
             }
-            IniFileHandler.GetPrivateProfileString("DETACHO_DAT_2", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-            if (Convert.ToString(sbounder) != "default")
+            IniFileHandler.GetPrivateProfileString("DETACHO_DAT_2", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+            if (Convert.ToString(ini_dt) != "default")
             {
-                DETACHO_DAT_0.Text = Convert.ToString(sbounder);
+                DETACHO_DAT_0.Text = Convert.ToString(ini_dt);
             }
 
             // ポート4(TX1)設定値取り込み
-            IniFileHandler.GetPrivateProfileString("BORETO_DAT_3", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-            if (Convert.ToString(sbounder) != "default")
+            IniFileHandler.GetPrivateProfileString("BORETO_DAT_3", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+            if (Convert.ToString(ini_dt) != "default")
             {
-                BORETO_DAT_2.Text = Convert.ToString(sbounder);
+                BORETO_DAT_2.Text = Convert.ToString(ini_dt);
             }
-            IniFileHandler.GetPrivateProfileString("PARITEI_DAT_3", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-            if (Convert.ToString(sbounder) != "default")
+            IniFileHandler.GetPrivateProfileString("PARITEI_DAT_3", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+            if (Convert.ToString(ini_dt) != "default")
             {
-                PARITEI_DAT_2.Text = Convert.ToString(sbounder);
+                PARITEI_DAT_2.Text = Convert.ToString(ini_dt);
             }
-            IniFileHandler.GetPrivateProfileString("SUTOPPUBITTO_DAT_3", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-            if (Convert.ToString(sbounder) != "default")
+            IniFileHandler.GetPrivateProfileString("SUTOPPUBITTO_DAT_3", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+            if (Convert.ToString(ini_dt) != "default")
             {
-                SUTOPPUBITTO_DAT_2.Text = Convert.ToString(sbounder);
+                SUTOPPUBITTO_DAT_2.Text = Convert.ToString(ini_dt);
             }
-            IniFileHandler.GetPrivateProfileString("DETACHO_DAT_3", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-            if (Convert.ToString(sbounder) != "default")
+            IniFileHandler.GetPrivateProfileString("DETACHO_DAT_3", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+            if (Convert.ToString(ini_dt) != "default")
             {
-                DETACHO_DAT_2.Text = Convert.ToString(sbounder);
+                DETACHO_DAT_2.Text = Convert.ToString(ini_dt);
             }
 
             // 受信ガードタイマーの取り込み
-            IniFileHandler.GetPrivateProfileString("受信ガードタイマー", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-            if (Convert.ToString(sbounder) != "default")
+            IniFileHandler.GetPrivateProfileString("受信ガードタイマー", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+            if (Convert.ToString(ini_dt) != "default")
             {
                 // stringをshortに変換して、int型にキャスト
-                h_1 = Convert.ToInt16(Convert.ToString(sbounder));
+                h_1 = Convert.ToInt16(Convert.ToString(ini_dt));
                 try
                 {
                     numericUpDown1.Value = RX_GD_TM_KOTEI;
@@ -229,11 +229,11 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 numericUpDown1.Value = RX_GD_TM_KOTEI;
             }
             // ACK遅延タイマーの取り込み
-            IniFileHandler.GetPrivateProfileString("ACK遅延タイマー", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-            if (Convert.ToString(sbounder) != "default")
+            IniFileHandler.GetPrivateProfileString("ACK遅延タイマー", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+            if (Convert.ToString(ini_dt) != "default")
             {
                 // stringをshortに変換して、int型にキャスト
-                h_1 = Convert.ToInt16(Convert.ToString(sbounder));
+                h_1 = Convert.ToInt16(Convert.ToString(ini_dt));
                 try
                 {
                     numericUpDown2.Value = h_1;
@@ -248,11 +248,11 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 numericUpDown2.Value = 100;
             }
             // 連続受信ガードタイマーの取り込み
-            IniFileHandler.GetPrivateProfileString("連続受信ガードタイマー", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-            if (Convert.ToString(sbounder) != "default")
+            IniFileHandler.GetPrivateProfileString("連続受信ガードタイマー", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+            if (Convert.ToString(ini_dt) != "default")
             {
                 // stringをshortに変換して、int型にキャスト
-                h_1 = Convert.ToInt16(Convert.ToString(sbounder));
+                h_1 = Convert.ToInt16(Convert.ToString(ini_dt));
                 try
                 {
                     numericUpDown3.Value = h_1;
@@ -298,14 +298,14 @@ namespace シリアル変換_分配制御ユニット_サンプル
                         // "00" + "20" becomes "20", giving keys _01 to _20 that sort in order.
                         key2 = cright(key2, 2);
                         key3 = key + "_" + key2;
-                        IniFileHandler.GetPrivateProfileString(key3, "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-                        if (Convert.ToString(sbounder) != "default")
+                        IniFileHandler.GetPrivateProfileString(key3, "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+                        if (Convert.ToString(ini_dt) != "default")
                         {
                             // A stored row ends with a trailing comma, so Split yields MAX_RETSU +
                             // 1 parts and only the first MAX_RETSU are used. A row with fewer
                             // parts throws IndexOutOfRange and drops to the catch, leaving later
                             // rows and sets unread.
-                            Item_buf = Convert.ToString(sbounder).Split(',');
+                            Item_buf = Convert.ToString(ini_dt).Split(',');
                             y_1 = 0;
                             while (y_1 < MAX_RETSU)
                             {
@@ -325,10 +325,10 @@ namespace シリアル変換_分配制御ユニット_サンプル
                         key2 = "00" + Convert.ToString(ct_1 + 1);
                         key2 = cright(key2, 2);
                         key3 = key + "_" + key2;
-                        IniFileHandler.GetPrivateProfileString(key3, "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-                        if (Convert.ToString(sbounder) != "default")
+                        IniFileHandler.GetPrivateProfileString(key3, "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+                        if (Convert.ToString(ini_dt) != "default")
                         {
-                            Item_buf = Convert.ToString(sbounder).Split(',');
+                            Item_buf = Convert.ToString(ini_dt).Split(',');
                             y_1 = 0;
                             while (y_1 < MAX_RETSU)
                             {
@@ -339,10 +339,10 @@ namespace シリアル変換_分配制御ユニット_サンプル
                     }
                 }
                 // 受信終了文字設定の読込
-                IniFileHandler.GetPrivateProfileString("受信終了データ有効", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-                if (Convert.ToString(sbounder) != "default")
+                IniFileHandler.GetPrivateProfileString("受信終了データ有効", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+                if (Convert.ToString(ini_dt) != "default")
                 {
-                    if (Convert.ToString(sbounder) == "True")
+                    if (Convert.ToString(ini_dt) == "True")
                     {
                         this.checkBox1.Checked = true;
                     }
@@ -358,19 +358,19 @@ namespace シリアル変換_分配制御ユニット_サンプル
                 // 終了データ設定の読込(checkBox1がTrueの場合のみ)
                 if (this.checkBox1.Checked == true)
                 {
-                    IniFileHandler.GetPrivateProfileString("終了データ(コード)", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-                    if (Convert.ToString(sbounder) != "default")
+                    IniFileHandler.GetPrivateProfileString("終了データ(コード)", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+                    if (Convert.ToString(ini_dt) != "default")
                     {
-                        this.End_code.Text = Convert.ToString(sbounder);
+                        this.End_code.Text = Convert.ToString(ini_dt);
                     }
                     else
                     {
                         this.End_code.Text = "0A";
                     }
-                    IniFileHandler.GetPrivateProfileString("終了データ(文字)", "TXT", "default", sbounder, (uint)sbounder.Capacity, setDirectory + "\\inidata.ini");
-                    if (Convert.ToString(sbounder) != "default")
+                    IniFileHandler.GetPrivateProfileString("終了データ(文字)", "TXT", "default", ini_dt, (uint)ini_dt.Capacity, setDirectory + "\\inidata.ini");
+                    if (Convert.ToString(ini_dt) != "default")
                     {
-                        this.End_miji.Text = Convert.ToString(sbounder);
+                        this.End_miji.Text = Convert.ToString(ini_dt);
                     }
                     else
                     {
@@ -673,7 +673,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
             timer1.Enabled = true;
 
         }
-        // 受信処理(リスト表示) 3_1
+        // 受信処理(リスト表示)
         private void Rx_jushin_Main_2()     //ポート1から受信した信号を送信している判定処理
         {
             // Drains the ring between the take index and the write index; every byte restarts
@@ -748,7 +748,7 @@ namespace シリアル変換_分配制御ユニット_サンプル
 
 
         // 3ポート
-        // 受信処理(リスト表示) 3_2
+        // 受信処理(リスト表示)
 
         private void Rx_jushin_Main_3()
         {
