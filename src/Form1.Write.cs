@@ -1059,20 +1059,20 @@ namespace シリアル変換_分配制御ユニット_サンプル
         /// <summary>
         /// TX送信分配データ送信処理
         /// </summary>
-        private void Tx_soshindembun(int rx_no)
+        private void Tx_soshindembun(int tx_no)
         {
             tx_buf_ini();
             // TX tables go out with numbers 30 to 119, so the unit can tell them apart from RX
             // tables 0 to 29.
-            rx_no += 30;
+            tx_no += 30;
             tx_buf[0] = (byte)'T';
             tx_buf[1] = (byte)'X';
-            tx_buf[2] = (byte)(rx_no >> 8);
-            tx_buf[3] = (byte)(rx_no & 0xff);
+            tx_buf[2] = (byte)(tx_no >> 8);
+            tx_buf[3] = (byte)(tx_no & 0xff);
 
             try
             {
-                tx_buf[4] = (byte)(Dembun_Len_Sanshutsu(1, rx_no));
+                tx_buf[4] = (byte)(Dembun_Len_Sanshutsu(1, tx_no));
                 for (int ii = 0; ii < tx_buf[4]; ii++)
                 {
                     tx_buf[5 + ii] = tx_dtat_buf[ii];
