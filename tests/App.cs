@@ -155,8 +155,10 @@ sealed class App : IDisposable
     }
 
     /// <summary>
-    /// Closes the form, then lets the finalizer free its cells' fonts while this thread waits:
-    /// libgdiplus can crash when the finalizer frees fonts as the next form makes its own.
+    /// Closes the form, then collects and lets the finalizer run while this thread waits. The
+    /// finalizer frees brushes and fonts through libgdiplus and Xlib, which can corrupt memory when
+    /// it runs as a form paints; test.sh gives Mono a nursery that no test fills, so collections
+    /// come only here.
     /// </summary>
     public void Dispose()
     {
